@@ -1,0 +1,267 @@
+using RENSABEX.Lights;
+using RENSABEX.MyMqtt;
+using RENSABEX.Tables;
+using System;
+using System.Windows.Forms;
+using System.Timers;
+using System.Threading;
+
+namespace RENSABEX.Groups
+{
+	public partial class GroupColourDetails : Form
+	{
+		private int colourModified = 0;
+		public int ColourModified
+		{
+			get { return this.colourModified; }
+			set
+			{
+				this.colourModified = value;
+				// Save is enabled only when all four level bits (0x1 to 0x8) are set, i.e. each of
+				// the four level sliders has been moved at least once. Nothing here disables it
+				// again.
+				if (colourModified == 15)
+					this.btn_save_params.Enabled = true;
+			}
+		}
+		private DaliGroup TempDaliGroup;
+
+		private DaliValue16Bit lastColourControlValue = new DaliValue16Bit();
+
+		public System.Timers.Timer textControlTimer = new System.Timers.Timer();
+
+		private delegate void ControlTextValueDelegate();
+		private delegate void SendPowerControlValueDelegate();
+
+		public GroupColourDetails(DaliGroup _TempDaliGroup)
+		{
+			InitializeComponent();
+			this.TempDaliGroup = _TempDaliGroup;
+			this.Focus();
+
+			// Without a name the title is one-based, so address 0 shows "Group 1".
+			if (this.TempDaliGroup.Name != "") this.lble_group_title.Text = this.TempDaliGroup.Name;
+			else this.lble_group_title.Text = "Group " + ((int)this.TempDaliGroup.Address.Value + 1).ToString();
+
+			this.lble_group_title.Enabled = false;
+			this.btn_save_params.Enabled = false;
+
+			// These ranges replace the designer's 255 and 254 maximums, so every slider and the
+			// number box work in kelvin from 0 to 10000.
+			this.tb_colour_control.Minimum = 0;
+			this.tb_colour_control.Maximum = 10000;
+
+			this.num_colour_control.Minimum = 0;
+			this.num_colour_control.Maximum = 10000;
+
+			this.tb_coolest.Minimum = 0;
+			this.tb_coolest.Maximum = 10000;
+
+			this.tb_warmest.Minimum = 0;
+			this.tb_warmest.Maximum = 10000;
+
+			this.tb_power_on.Minimum = 0;
+			this.tb_power_on.Maximum = 10000;
+
+			this.tb_system_fail.Minimum = 0;
+			this.tb_system_fail.Maximum = 10000;
+
+			this.ColourModified = 0;
+
+			this.textControlTimer.Interval = 600;
+			this.textControlTimer.Enabled = false;
+		}
+
+		private void SendPowerControlValue()
+		{
+			// This may run off the UI thread, so it re-enters itself through Invoke and waits
+			// until that call finishes.
+			if (this.InvokeRequired)
+			{
+				SendPowerControlValueDelegate d = new SendPowerControlValueDelegate(SendPowerControlValue);
+				object[] objs = { };
+				this.Invoke(d, objs);
+				return;
+			}
+
+			// Nothing is written while the slider still matches the last value sent.
+			if (this.lastColourControlValue.GetKelvin() != tb_colour_control.Value)
+			{
+				// The payload is the address in two hex digits followed by four: address 0x0A with
+				// a converted value of 370 gives "0A0172".
+				GlobalClass.Instance.DaliTable.MProt_DGCOLOUR.SetValue(TempDaliGroup.Address.ToString("X2") + DaliValue16Bit.MyrekKelvin(tb_colour_control.Value).ToString("X4")).Write();
+				this.lastColourControlValue.SetKelvin(tb_colour_control.Value);
+			}
+		}
+
+		private void ControlTextValueEvent(object sender, EventArgs e)
+		{
+			ControlTextValue();
+		}
+
+		private void ControlTextValue()
+		{
+			if (this.InvokeRequired)
+			{
+				ControlTextValueDelegate d = new ControlTextValueDelegate(ControlTextValue);
+				object[] objs = { };
+				this.Invoke(d, objs);
+				return;
+			}
+
+			try
+			{
+				// The warmest bound is checked first, so if Coolest is above Warmest, the value
+				// ends at Coolest.
+				if (num_colour_control.Value > this.TempDaliGroup.Colour.Warmest.GetKelvin()) num_colour_control.Value = this.TempDaliGroup.Colour.Warmest.GetKelvin();
+				if (num_colour_control.Value < this.TempDaliGroup.Colour.Coolest.GetKelvin()) num_colour_control.Value = this.TempDaliGroup.Colour.Coolest.GetKelvin();
+
+				// The cast drops any fraction, so 2700.6 becomes 2700.
+				num_colour_control.Value = (int)num_colour_control.Value;
+
+				this.textControlTimer.Enabled = false;
+			}
+			catch (Exception)
+			{
+				// An out-of-range assignment throws, and the timer is stopped on that path as
+				// well.
+				this.textControlTimer.Enabled = false;
+			}
+		}
+
+		private void button1_Click(object sender, EventArgs e)
+		{
+			GlobalClass.Instance.DaliTable.MProt_DBCOLOUR.SetValue(TempDaliGroup.Address.ToString("X2")).Read();
+		}
+
+		private void btn_send_colour_Click(object sender, EventArgs e)
+		{
+			GlobalClass.Instance.DaliTable.MProt_DBCOLOUR.SetValue(TempDaliGroup.Address.ToString("X2") + this.TempDaliGroup.Colour.ColourValue.ToString("X4")).Write();
+		}
+
+		private void num_colour_control_ValueChanged(object sender, EventArgs e)
+		{
+			NumericUpDown temp = (NumericUpDown)sender;
+
+			this.TempDaliGroup.Colour.ColourValue.SetKelvin((int)temp.Value);
+		}
+
+		private void button1_Click_1(object sender, EventArgs e)
+		{
+		}
+
+		private void tb_colour_control_Scroll(object sender, EventArgs e)
+		{
+			// This raises ValueChanged, which stores the kelvin in the group's ColourValue.
+			num_colour_control.Value = tb_colour_control.Value;
+
+			this.textControlTimer.Enabled = true;
+			// Stop then Start restarts the 600 ms interval, so it elapses only 600 ms after the
+			// last scroll step.
+			this.textControlTimer.Stop();
+			this.textControlTimer.Start();
+		}
+
+		private void btn_value_Click(object sender, EventArgs e)
+		{
+			GlobalClass.Instance.DaliTable.MProt_DBCOLOUR.SetValue(TempDaliGroup.Address.ToString("X2") + DaliValue16Bit.MyrekKelvin(tb_colour_control.Value).ToString("X4")).Write();
+		}
+
+		public void UpdateDeviceType(int value)
+		{
+			string _str = "";
+			// Bit n stands for DTn. 0x0140 shows "DT6 - LED | DT8 - COLOUR | ". Zero leaves the
+			// label empty.
+			if ((value & 0x0001) != 0) _str += "DTO - FLUORESCENT | ";
+			if ((value & 0x0002) != 0) _str += "DT1 - EMERGENCY | ";
+			if ((value & 0x0004) != 0) _str += "DT2 - DISCHARGE | ";
+			if ((value & 0x0008) != 0) _str += "DT3 - LOW VOLTAGE HALOGEN | ";
+			if ((value & 0x0010) != 0) _str += "DT4 - INCANDESCENT | ";
+			if ((value & 0x0020) != 0) _str += "DT5 - DC CONVERSION | ";
+			if ((value & 0x0040) != 0) _str += "DT6 - LED | ";
+			if ((value & 0x0080) != 0) _str += "DT7 - SWITCHING | ";
+			if ((value & 0x0100) != 0) _str += "DT8 - COLOUR | ";
+			this.lbl_device_type.Text = _str;
+			this.TempDaliGroup.Colour.DeviceType.Value = value;
+		}
+
+		private void btn_dim_up_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void lbl_open_paramateters_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void tb_coolest_Scroll(object sender, EventArgs e)
+		{
+			this.ColourModified |= 0x0001;
+
+			this.TempDaliGroup.Colour.Coolest.SetKelvin(((TrackBar)sender).Value);
+			this.txt_coolest.Text = this.TempDaliGroup.Colour.Coolest.GetKelvin().ToString();
+		}
+
+		private void tb_warmest_Scroll(object sender, EventArgs e)
+		{
+			this.ColourModified |= 0x0002;
+
+			this.TempDaliGroup.Colour.Warmest.SetKelvin(((TrackBar)sender).Value);
+			this.txt_warmest.Text = this.TempDaliGroup.Colour.Warmest.GetKelvin().ToString();
+		}
+
+		private void tb_power_on_Scroll(object sender, EventArgs e)
+		{
+			this.ColourModified |= 0x0004;
+
+			this.TempDaliGroup.Colour.Power_on.SetKelvin((((TrackBar)sender).Value));
+			this.txt_power_on.Text = this.TempDaliGroup.Colour.Power_on.GetKelvin().ToString();
+		}
+
+		private void tb_system_fail_Scroll(object sender, EventArgs e)
+		{
+			this.ColourModified |= 0x0008;
+
+			this.TempDaliGroup.Colour.System_failure.SetKelvin((((TrackBar)sender).Value));
+			this.txt_system_failure.Text = this.TempDaliGroup.Colour.System_failure.GetKelvin().ToString();
+		}
+
+		private void btn_dim_up_Click_1(object sender, EventArgs e)
+		{
+			int act_states = 0;
+			// Eight zero hex digits come before the command byte, 04 here and 05 for dim down.
+			// Address 0x05 gives "050000000004".
+			GlobalClass.Instance.DaliTable.MProt_DBACTC.SetValue(this.TempDaliGroup.Address.ToString("X2") + act_states.ToString("X8") + ((byte)4).ToString("X2")).Write();
+		}
+
+		private void btn_dim_down_Click(object sender, EventArgs e)
+		{
+			int act_states = 0;
+			GlobalClass.Instance.DaliTable.MProt_DBACTC.SetValue(this.TempDaliGroup.Address.ToString("X2") + act_states.ToString("X8") + ((byte)5).ToString("X2")).Write();
+		}
+
+		private void btn_save_params_Click(object sender, EventArgs e)
+		{
+			if (MessageBox.Show("This action will set the same parameters to all the ECGs belonging to this group, are you sure??",
+				"Edit group", MessageBoxButtons.YesNo) == DialogResult.Yes)
+			{
+				GlobalClass.Instance.DaliTable.DaliGroups[(int)this.TempDaliGroup.Address.Value].WriteColourInfo();
+			}
+		}
+
+		private void btn_dim_up_Click_2(object sender, EventArgs e)
+		{
+			// The suffix selects the action: 01 dims up, 00 dims down and 02 stops.
+			GlobalClass.Instance.DaliTable.MProt_DBDIMC.SetValue(this.TempDaliGroup.Address.ToString("X2") + "01").Write();
+		}
+
+		private void btn_dim_down_Click_1(object sender, EventArgs e)
+		{
+			GlobalClass.Instance.DaliTable.MProt_DBDIMC.SetValue(this.TempDaliGroup.Address.ToString("X2") + "00").Write();
+		}
+
+		private void btn_stop_Click(object sender, EventArgs e)
+		{
+			GlobalClass.Instance.DaliTable.MProt_DBDIMC.SetValue(this.TempDaliGroup.Address.ToString("X2") + "02").Write();
+		}
+	}
+}
