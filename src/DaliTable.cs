@@ -1,10 +1,5 @@
 using System;
 using RENSABEX.Scenes;
-using RENSABEX.LightsInfo;
-using RENSABEX.LightsInfo.Details;
-using RENSABEX.GroupsInfo;
-using RENSABEX.ScenesInfo;
-using RENSABEX.BroadcastInfo;
 using RENSABEX.Installation;
 
 namespace RENSABEX {
@@ -786,6 +781,12 @@ namespace RENSABEX {
         #endregion
 
         public DaliTable(){
+            for (int i = 0; i < NUMBER_OF_LIGHTS; i++) {
+                this.daliLights[i] = new DaliLight(i);
+            }
+            for (int i = 0; i < NUMBER_OF_GROUPS; i++) {
+                this.daliGroups[i] = new DaliGroup(i);
+            }
             this.MProt_DINIT.SubscribeMessageCallback();
             this.MProt_RST.SubscribeMessageCallback();
             this.MProt_DRST.SubscribeMessageCallback();
@@ -831,8 +832,7 @@ namespace RENSABEX {
         /// <summary>
         /// Parses one DBIP reply into the light whose index leads the string. The read order below
         /// is the field layout of the reply, so reordering any line shifts every later field. An
-        /// index outside 0..63, or a slot that was never filled, throws, and the DBIP or DBI
-        /// callback's catch only logs it.
+        /// index outside 0..63 throws, and the DBIP or DBI callback's catch only logs it.
         /// </summary>
         public int StringToLightInfo(string value) {
             int i = Tools.GetIntFromHex(2, ref value, false);

@@ -6,7 +6,6 @@ using RENSABEX.Broadcast;
 using RENSABEX.Installation;
 using System.Drawing;
 using Timer = System.Windows.Forms.Timer;
-using RENSABEX.Dashboard;
 using RENSABEX.Scenes;
 using RENSABEX.Lights;
 using RENSABEX.Groups;
@@ -14,10 +13,8 @@ using RENSABEX.Info;
 using System.Drawing.Drawing2D;
 using TCPClient;
 using System.Linq;
-using static assets.LocalDB;
 using static RENSABEX.GlobalClass;
 using System.Threading;
-using assets;
 using System.Collections.Concurrent;
 
 namespace RENSABEX

@@ -47,7 +47,7 @@ namespace RENSABEX
                 return;
             }
             
-            string MQTTBrokerAddress = "203.0.113.10";
+            string MQTTBrokerAddress = Environment.GetEnvironmentVariable("RENSABEX_MQTT_BROKER") ?? "203.0.113.10";
 
             
 

@@ -12,6 +12,59 @@ using Timer = System.Timers.Timer;
 namespace RENSABEX
 {
     /// <summary>
+    /// Fields shared by requests and replies. Value is kept in _value so that GetMessage can tell an
+    /// empty value from a missing one.
+    /// </summary>
+    public class Packet
+    {
+        public string Method { get; set; }
+        public string Sender { get; set; }
+        public string Type { get; set; }
+        public string Receiver { get; set; }
+        public string Key { get; set; }
+
+        protected string _value;
+        public string Value { get => _value; set => _value = value; }
+
+        public string Body { get; set; }
+        public string CRC { get; set; }
+
+        protected int id;
+        public int Id { get => id; set => id = value; }
+
+        public int State { get; set; }
+        public int Lenght { get; set; }
+
+        public Encoding stringEncoder = Encoding.ASCII;
+        public int repetition;
+
+        // Milliseconds, as DateTime.Now.Ticks / TimeSpan.TicksPerMillisecond.
+        public long timeStampCreation;
+        public long timeStampSend;
+        // Same default as MProtDataType.
+        public int timeout_send = 700;
+
+        public bool haveToWaitForResponse;
+        public bool waitingForResponse;
+        public bool sending;
+        public bool sended;
+        public bool queued;
+        public int attempts;
+
+        public Action<PacketResponse> Success_callback;
+        public Action<PacketRequest> Error_callback;
+
+        /// <summary>
+        /// True when the reply carries no error state (below MProt_Res_Client_Error) and answers
+        /// the given key.
+        /// </summary>
+        public bool checkStateAndKey(string key)
+        {
+            return State < (int)MProtHandler.MProtResError.MProt_Res_Client_Error && Key == key;
+        }
+    }
+
+    /// <summary>
     /// A request frame: sender, receiver, method and type, then the id and the body length as four
     /// hex digits each, then the body, a two-hex-digit CRC and the delimiter.
     /// </summary>

@@ -1181,6 +1181,64 @@ namespace RENSABEX
     }
 
     /// <summary>
+    /// An 8-bit DALI value (address, level, behaviour, status...) kept in an object so that a
+    /// light's fields can be shared or cloned one by one.
+    /// </summary>
+    public class DaliValue : ICloneable<DaliValue>
+    {
+        public int Value { get; set; }
+
+        public DaliValue()
+        {
+        }
+
+        public DaliValue(int value)
+        {
+            Value = value;
+        }
+
+        /// <summary>
+        /// Formats Value, so "X2" gives two hex digits.
+        /// </summary>
+        public string ToString(string format)
+        {
+            return Value.ToString(format);
+        }
+
+        public DaliValue Clone()
+        {
+            return new DaliValue(Value);
+        }
+    }
+
+    /// <summary>
+    /// A DALI power level (0..254), such as the actual level, max, min and scene levels.
+    /// </summary>
+    public class DaliPowerValue : ICloneable<DaliPowerValue>
+    {
+        public int Value { get; set; }
+
+        public DaliPowerValue()
+        {
+        }
+
+        public DaliPowerValue(int value)
+        {
+            Value = value;
+        }
+
+        public string ToString(string format)
+        {
+            return Value.ToString(format);
+        }
+
+        public DaliPowerValue Clone()
+        {
+            return new DaliPowerValue(Value);
+        }
+    }
+
+    /// <summary>
     /// Stores a 16-bit value in mirek. Kelvin is derived as 1000000 / mirek, so 250 mirek gives
     /// 4000 K and 4000 K gives 250 mirek. Integer division drops the remainder, so a round trip may
     /// not return the exact start value.

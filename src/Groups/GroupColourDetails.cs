@@ -1,6 +1,4 @@
 using RENSABEX.Lights;
-using RENSABEX.MyMqtt;
-using RENSABEX.Tables;
 using System;
 using System.Windows.Forms;
 using System.Timers;

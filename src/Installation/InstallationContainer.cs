@@ -240,6 +240,8 @@ namespace RENSABEX.Installation
             {
                 btn_search.Enabled = true;
                 btn_search.Visible = true;
+                btn_confirm.Enabled = true;
+                btn_confirm.Visible = true;
             }
         }
 
