@@ -144,6 +144,23 @@ namespace RENSABEX
             }
             return 0;
         }
+        /// <summary>
+        /// Fills the behaviour boxes of the light, group and broadcast pages with every
+        /// DaliActionValue but the DALI_ACTION_LAST marker: DALI_MAX_LEVEL_ACTION shows as
+        /// "Max level".
+        /// </summary>
+        public static void FillBehaviourCombos(params ComboBox[] combos)
+        {
+            foreach (ComboBox combo in combos)
+            {
+                foreach (MProtHandler.DaliActionValue action in Enum.GetValues(typeof(MProtHandler.DaliActionValue)))
+                {
+                    if (action == MProtHandler.DaliActionValue.DALI_ACTION_LAST) continue;
+                    string text = action.ToString().Replace("DALI_", "").Replace("_ACTION", "").Replace('_', ' ').ToLower();
+                    combo.Items.Add(new ComboBehaviourItem { Text = char.ToUpper(text[0]) + text.Substring(1), Value = (int)action });
+                }
+            }
+        }
         public static int GetComboboxIndex(ComboBox combo, int value)
         {
             try

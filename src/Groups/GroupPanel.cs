@@ -20,18 +20,7 @@ namespace RENSABEX.Groups
             InitializeComponent();
             this.daliGroup = _daliGroup;
 
-            // The four behaviour boxes offer every action but the DALI_ACTION_LAST marker.
-            foreach (MProtHandler.DaliActionValue action in Enum.GetValues(typeof(MProtHandler.DaliActionValue)))
-            {
-                if (action == MProtHandler.DaliActionValue.DALI_ACTION_LAST) continue;
-                // DALI_FADE_MAX_ACTION shows as "Fade max", as on the light details.
-                string text = action.ToString().Replace("DALI_", "").Replace("_ACTION", "").Replace('_', ' ').ToLower();
-                ComboBehaviourItem item = new ComboBehaviourItem { Text = char.ToUpper(text[0]) + text.Substring(1), Value = (int)action };
-                cbox_on_bhv.Items.Add(item);
-                cbox_off_bhv.Items.Add(item);
-                cbox_power_on_bhv.Items.Add(item);
-                cbox_system_failure_bhv.Items.Add(item);
-            }
+            ComboBehaviourItem.FillBehaviourCombos(cbox_on_bhv, cbox_off_bhv, cbox_power_on_bhv, cbox_system_failure_bhv);
 
             lble_title.SetTextEditedCallback(TitleChange);
             UpdateGroupInfo();

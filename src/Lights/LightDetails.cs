@@ -29,16 +29,7 @@ namespace RENSABEX.Lights
                 cbox_fade_rate.Items.Add($"{DaliTable.FadeRateValues[i]} steps/s");
             }
 
-            // DALI_MAX_LEVEL_ACTION gives "Max level"; DALI_ACTION_LAST only ends the list.
-            foreach (ComboBox combo in new ComboBox[] { cbox_on_bhv, cbox_off_bhv, cbox_power_on_bhv, cbox_system_failure_bhv })
-            {
-                foreach (MProtHandler.DaliActionValue action in Enum.GetValues(typeof(MProtHandler.DaliActionValue)))
-                {
-                    if (action == MProtHandler.DaliActionValue.DALI_ACTION_LAST) continue;
-                    string text = action.ToString().Replace("DALI_", "").Replace("_ACTION", "").Replace('_', ' ').ToLower();
-                    combo.Items.Add(new ComboBehaviourItem { Text = char.ToUpper(text[0]) + text.Substring(1), Value = (int)action });
-                }
-            }
+            ComboBehaviourItem.FillBehaviourCombos(cbox_on_bhv, cbox_off_bhv, cbox_power_on_bhv, cbox_system_failure_bhv);
 
             clone = (DaliLight)light.Clone();
             ShowLight();
