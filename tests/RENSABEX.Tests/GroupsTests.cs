@@ -9,18 +9,13 @@ namespace RENSABEX.Tests
     public class GroupsTests
     {
         /// <summary>
-        /// Connects to a fresh stand-in, lets the Lights page read lights 1 and 2 (so they are
-        /// present) and opens Groups, waiting for every group's DGI reply (the fresh bus has none).
+        /// Opens Groups once lights 1 and 2 are present, waiting for every group's DGI reply (the
+        /// fresh bus has none).
         /// </summary>
         private static DaliGroup OpenGroups()
         {
-            TestApp.ConnectTcp();
-            TestApp.InitDali();
+            TestApp.ReadLights();
             DaliTable t = GlobalClass.Instance.DaliTable;
-            t.DaliLights[0].Addressed.Value = 0;
-            t.DaliLights[1].Addressed.Value = 0;
-            GlobalClass.Instance.Home.initLights();
-            Assert.True(TestApp.Pump(() => t.DaliLights[0].Addressed.Value != 0 && t.DaliLights[1].Addressed.Value != 0 && !GlobalClass.Instance.LightsContainer.updating_lights));
 
             // Replies are handled one after the other, so once the last group's has cleared its
             // mark, group 1's panel has been refilled too.

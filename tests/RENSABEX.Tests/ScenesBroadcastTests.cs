@@ -14,13 +14,8 @@ namespace RENSABEX.Tests
         {
             TestApp.Run(() =>
             {
-                TestApp.ConnectTcp();
-                TestApp.InitDali();
+                TestApp.ReadLights();
                 DaliTable t = GlobalClass.Instance.DaliTable;
-                t.DaliLights[0].Addressed.Value = 0;
-                t.DaliLights[1].Addressed.Value = 0;
-                GlobalClass.Instance.Home.initLights();
-                Assert.True(TestApp.Pump(() => t.DaliLights[0].Addressed.Value != 0 && t.DaliLights[1].Addressed.Value != 0 && !GlobalClass.Instance.LightsContainer.updating_lights));
 
                 // The fresh bus has no scenes, so the DSI replies clear these marks. Replies are
                 // handled one after the other: once the last scene's is in, scene 3's panel (index

@@ -136,5 +136,20 @@ namespace RENSABEX.Tests
             Find<Button>(GlobalClass.Instance.Dashboard, "btn_dali_init").PerformClick();
             Assert.True(Pump(() => GlobalClass.Instance.DaliTable.DaliReady, 10000));
         }
+
+        /// <summary>
+        /// Connects, initialises DALI and lets the Lights page read the stand-in's lights 1 and 2,
+        /// so that the other pages find them present.
+        /// </summary>
+        public static void ReadLights()
+        {
+            ConnectTcp();
+            InitDali();
+            DaliTable t = GlobalClass.Instance.DaliTable;
+            t.DaliLights[0].Addressed.Value = 0;
+            t.DaliLights[1].Addressed.Value = 0;
+            GlobalClass.Instance.Home.initLights();
+            Assert.True(Pump(() => t.DaliLights[0].Addressed.Value != 0 && t.DaliLights[1].Addressed.Value != 0 && !GlobalClass.Instance.LightsContainer.updating_lights));
+        }
     }
 }
