@@ -110,7 +110,8 @@ namespace RENSABEX
         /// </summary>
         public bool PreFilterMessage(ref Message m)
         {
-            if (m.Msg == WM_LBUTTONDOWN && controlsToMove.Contains(Control.FromHandle(m.HWnd)))
+            // user32 exists only on Windows; elsewhere the press goes on as an ordinary one.
+            if (m.Msg == WM_LBUTTONDOWN && Environment.OSVersion.Platform == PlatformID.Win32NT && controlsToMove.Contains(Control.FromHandle(m.HWnd)))
             {
                 // The press gave mouse capture to the clicked window. Releasing it lets Windows
                 // take the mouse for the move.
@@ -358,15 +359,22 @@ namespace RENSABEX
         //  Init Pages Functions
         // -----------------------------------------------------------
         #region Init Pages Functions
+        private delegate void initDashboardDelegate();
         private delegate void initInstallationDelegate();
         private delegate void initBroadcastDelegate();
 
         /// <summary>
-        /// This method has no InvokeRequired guard, so it must run on the UI thread. The same holds
-        /// for lights, groups, scenes and info; only installation and broadcast marshal themselves.
+        /// Lights, groups, scenes and info have no InvokeRequired guard, so they must run on the UI
+        /// thread; dashboard, installation and broadcast marshal themselves.
         /// </summary>
         public void initDashboard()
         {
+            if (InvokeRequired)
+            {
+                Invoke(new initDashboardDelegate(initDashboard));
+                return;
+            }
+
             ActivePage = 0;
             hometitle.Text = "Dashboard";
             // 60,60,60 marks the active button. 39,39,39 matches the sidepanel background, so

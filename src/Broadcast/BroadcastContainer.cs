@@ -17,6 +17,12 @@ namespace RENSABEX.Broadcast
             ComboBehaviourItem.FillBehaviourCombos(cbox_on_bhv, cbox_off_bhv, cbox_power_on_bhv, cbox_system_failure_bhv);
 
             UpdateBroadcastInfo();
+        }
+
+        // The first read waits for the window, so its reply is invoked on the UI thread.
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
             ReadConfStatus();
         }
 

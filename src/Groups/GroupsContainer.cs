@@ -17,7 +17,12 @@ namespace RENSABEX.Groups
                 daliGroup.GroupPanel = new GroupPanel(daliGroup);
                 panel_groups_container.Controls.Add(daliGroup.GroupPanel);
             }
+        }
 
+        // The first reads wait for the window, so their replies are invoked on the UI thread.
+        protected override void OnLoad(System.EventArgs e)
+        {
+            base.OnLoad(e);
             UpdateGroups();
         }
 

@@ -47,7 +47,12 @@ namespace RENSABEX.Installation
         public InstallationContainer()
         {
             InitializeComponent();
+        }
 
+        // The first read waits for the window, so its reply is invoked on the UI thread.
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
             GlobalClass.Instance.DaliTable.MProt_DCONF.Read();
         }
 

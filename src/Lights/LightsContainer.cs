@@ -24,7 +24,12 @@ namespace RENSABEX.Lights
         public LightsContainer()
         {
             InitializeComponent();
+        }
 
+        // The first read waits for the window, so its reply is invoked on the UI thread.
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
             UpdateLights();
         }
 

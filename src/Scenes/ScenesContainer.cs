@@ -17,7 +17,12 @@ namespace RENSABEX.Scenes
                 GlobalClass.Instance.DaliTable.ScenePanel[i] = new ScenePanel(i);
                 panel_scenes_container.Controls.Add(GlobalClass.Instance.DaliTable.ScenePanel[i]);
             }
+        }
 
+        // The first reads wait for the window, so their replies are invoked on the UI thread.
+        protected override void OnLoad(System.EventArgs e)
+        {
+            base.OnLoad(e);
             UpdateScenes();
         }
 

@@ -103,8 +103,9 @@ namespace RENSABEX.Tests
         }
 
         /// <summary>
-        /// Connects to a fresh stand-in through the Dashboard page. DaliReady is raised first so that
-        /// the stand-in's first DINIT reply (always 0) is known to have arrived once it falls.
+        /// Connects to a fresh stand-in through the Dashboard page. The DALI state label is blanked
+        /// first so that the stand-in's first DINIT reply (always 0) is known to have been handled,
+        /// the return to the Dashboard included, once the label is written again.
         /// </summary>
         public static Gateway.GatewayServer ConnectTcp()
         {
@@ -124,10 +125,11 @@ namespace RENSABEX.Tests
                 Find<TextBox>(g.Dashboard, "txt_ip_" + i).Text = "127.0.0.1".Split('.')[i - 1];
             }
             Find<TextBox>(g.Dashboard, "txt_port").Text = gateway.Port.ToString();
-            g.DaliTable.DaliReady = true;
+            Label daliState = Find<Label>(g.Dashboard, "lbl_dali_state");
+            daliState.Text = "";
             State = DashboardContainer.ConnectionState.DISCONNECTED;
             g.Dashboard.ConnectToServer();
-            Assert.True(Pump(() => State == DashboardContainer.ConnectionState.CONNECTED && !g.DaliTable.DaliReady));
+            Assert.True(Pump(() => State == DashboardContainer.ConnectionState.CONNECTED && daliState.Text == "DALI not initialised"));
             return gateway;
         }
 
