@@ -56,13 +56,14 @@ namespace TCPClient
             }
 
             client = c;
+            NetworkStream stream = c.GetStream();
 
             var timestamp = (int)DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1)).TotalSeconds;
             GlobalClass.Instance.ConnectionHandler.ConnectionSocket.Send(new PacketRequest("P", "C", "N", "S", "HB", timestamp.ToString("X8"), true, HB_Success, HB_Error));
 
             GlobalClass.Instance.ConnectionHandler.TriggerConnectionEvent(DashboardContainer.ConnectionState.CONNECTED);
 
-            new Thread(() => ReceiveLoop(c)) { IsBackground = true }.Start();
+            new Thread(() => ReceiveLoop(c, stream)) { IsBackground = true }.Start();
             new Thread(() => CheckQueueLoop(c)) { IsBackground = true }.Start();
         }
 
@@ -84,7 +85,7 @@ namespace TCPClient
         /// <summary>
         /// Runs while c is the live client; the queue thread stops as soon as it is not.
         /// </summary>
-        private void ReceiveLoop(TcpClient c)
+        private void ReceiveLoop(TcpClient c, NetworkStream stream)
         {
             List<byte> received = new List<byte>();
             byte[] buffer = new byte[1024];
@@ -116,10 +117,11 @@ namespace TCPClient
                     }
                 }
             }
-            catch (ObjectDisposedException)
+            catch (Exception) when (!stream.CanRead)
             {
                 // Closed on this side (DisconnectToBoard, or DisposeConnection when another link
-                // replaces this one): nothing to report.
+                // replaces this one), whatever the closed socket threw: closing the client closes
+                // its stream first, which a close by the gateway does not. Nothing to report.
                 if (client == c)
                 {
                     client = null;

@@ -27,7 +27,7 @@ namespace uPLibrary.Networking.M2Mqtt
         Thread rxThread;
         Timer pingTimer;
         ushort lastMessageId;
-        volatile bool closing;
+        volatile bool closing;   // set by Disconnect, which raises ConnectionClosed itself
 
         public event EventHandler<MqttMsgPublishEventArgs> MqttMsgPublishReceived;
         public event EventHandler<MqttMsgPublishedEventArgs> MqttMsgPublished;
@@ -131,6 +131,8 @@ namespace uPLibrary.Networking.M2Mqtt
             closing = true;
             Send(0xE0, new List<byte>());
             Close();
+            if (ConnectionClosed != null)
+                ConnectionClosed(this, EventArgs.Empty);
         }
 
         void Close()

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using RENSABEX.Connection;
 using Xunit;
@@ -15,7 +16,14 @@ namespace RENSABEX.Tests
                 GlobalClass g = GlobalClass.Instance;
                 TestApp.ConnectTcp();
                 Label dali = TestApp.Find<Label>(g.Dashboard, "lbl_dali_state");
+                Assert.Equal("CONNECTED", TestApp.Find<Label>(g.Dashboard, "lbl_connection_state").Text);
+
+                // Connect again while connected: the replaced link reports nothing.
+                g.Home.ClearlistBox();
+                dali.Text = "";
+                TestApp.Find<Button>(g.Dashboard, "btn_connect").PerformClick();
                 Assert.True(TestApp.Pump(() => dali.Text == "DALI not initialised"));
+                Assert.False(TestApp.WaitAlert("Disconnected.", 300));
                 Assert.Equal("CONNECTED", TestApp.Find<Label>(g.Dashboard, "lbl_connection_state").Text);
 
                 TestApp.InitDali();
@@ -44,6 +52,52 @@ namespace RENSABEX.Tests
                 g.Dashboard.ConnectToServer();
                 Assert.True(TestApp.Pump(() => TestApp.State == DashboardContainer.ConnectionState.CONNECTED && g.DaliTable.ExternalDaliPowerSupply));
                 Assert.True(power.Checked);
+            });
+        }
+
+        [Fact]
+        public void FactoryResetAnsweredYesEmptiesTheGatewayAndDisconnects()
+        {
+            TestApp.Run(() =>
+            {
+                GlobalClass g = GlobalClass.Instance;
+                TestApp.ConnectTcp();
+                Assert.Equal("1", TestApp.Read(g.DaliTable.MProt_DCONF));
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (box != null)
+                    {
+                        timer.Stop();
+                        box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick();
+                    }
+                };
+                using (timer)
+                {
+                    timer.Start();
+                    TestApp.Find<Button>(g.Dashboard, "btn_factory_reset").PerformClick();
+                }
+                Assert.True(TestApp.WaitAlert("Gateway reset to factory settings."));
+                Assert.True(TestApp.Pump(() => TestApp.State == DashboardContainer.ConnectionState.DISCONNECTED));
+
+                g.Dashboard.ConnectToServer();
+                Assert.Equal("0", TestApp.Read(g.DaliTable.MProt_DCONF));
+            });
+        }
+
+        [Fact]
+        public void PagesThatNeedDaliAreRefusedBeforeItIsReady()
+        {
+            TestApp.Run(() =>
+            {
+                GlobalClass g = GlobalClass.Instance;
+                TestApp.ConnectTcp();
+                g.Home.ClearlistBox();
+                TestApp.Find<Button>(g.Home, "lightsbutton").PerformClick();
+                Assert.True(TestApp.WaitAlert("Dali not yet ready."));
+                Assert.True(g.Dashboard.Visible);
+                Assert.Equal("Dashboard", g.Home.getHomeTitle());
             });
         }
 

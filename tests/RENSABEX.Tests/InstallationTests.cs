@@ -28,14 +28,6 @@ namespace RENSABEX.Tests
             return TestApp.Find<Control>(GlobalClass.Instance.InstallationContainer, "panel_lights_container").Controls.OfType<T>();
         }
 
-        private static string Read<T>(MProtDataType<T> data)
-        {
-            string value = null;
-            data.Read(p => value = p.Value);
-            Assert.True(TestApp.Pump(() => value != null));
-            return value;
-        }
-
         private static IEnumerable<Control> All(Control c)
         {
             return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
@@ -95,7 +87,7 @@ namespace RENSABEX.Tests
                     x.StartAddressing();
                 }
                 Assert.True(TestApp.Pump(() => !Panels<FoundLightPanel>().Any() && Panels<ConfigurationPanel>().Any()));
-                Assert.Equal(((1UL << 11) | (1UL << 10) | 3UL).ToString("X16"), Read(g.DaliTable.MProt_DBA.SetValue("")));
+                Assert.Equal(((1UL << 11) | (1UL << 10) | 3UL).ToString("X16"), TestApp.Read(g.DaliTable.MProt_DBA.SetValue("")));
             });
         }
 
@@ -119,14 +111,14 @@ namespace RENSABEX.Tests
                     Assert.True(TestApp.Pump(() => File.Exists(path) && TestApp.Find<Button>(conf, "btn_save_backup").Enabled, 15000));
                 }
                 g.DaliTable.MProt_DBNAME.SetValue("00After").Write();
-                Assert.EndsWith("After", Read(g.DaliTable.MProt_DBIP.SetValue(light)));
+                Assert.EndsWith("After", TestApp.Read(g.DaliTable.MProt_DBIP.SetValue(light)));
 
                 using (AnswerFileDialog(path))
                 {
                     TestApp.Find<Button>(conf, "btn_load_backup").PerformClick();
                     Assert.True(TestApp.WaitAlert("Configuration successfully loaded.", 15000));
                 }
-                Assert.EndsWith("Before", Read(g.DaliTable.MProt_DBIP.SetValue(light)));
+                Assert.EndsWith("Before", TestApp.Read(g.DaliTable.MProt_DBIP.SetValue(light)));
                 File.Delete(path);
             });
         }

@@ -30,7 +30,10 @@ namespace RENSABEX.Tests
                     Assert.True(TestApp.Pump(() => TestApp.State == DashboardContainer.ConnectionState.CONNECTED));
                     // The DINIT read sent on CONNECTED comes back through the broker with 0.
                     Assert.True(TestApp.Pump(() => !g.DaliTable.DaliReady));
-                    g.Home.ResetData();
+                    g.Home.ClearlistBox();
+                    TestApp.Find<Button>(g.Dashboard, "btn_disconnect").PerformClick();
+                    Assert.True(TestApp.WaitAlert("Disconnected."));
+                    Assert.Equal("DISCONNECTED", TestApp.Find<Label>(g.Dashboard, "lbl_connection_state").Text);
                 }
                 finally
                 {

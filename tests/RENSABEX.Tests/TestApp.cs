@@ -96,6 +96,14 @@ namespace RENSABEX.Tests
             return (T)parent.Controls.Find(name, true).Single();
         }
 
+        public static string Read<T>(MProtDataType<T> data)
+        {
+            string value = null;
+            data.Read(p => value = p.Value);
+            Assert.True(Pump(() => value != null));
+            return value;
+        }
+
         public static bool WaitAlert(string text, int timeoutMs = 5000)
         {
             ListBox log = Find<ListBox>(GlobalClass.Instance.Home, "list_event");
