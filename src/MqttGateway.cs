@@ -65,13 +65,14 @@ namespace RENSABEX
                 return;
             }
 
+            // Subscribed before the first request, so that no reply comes back before it.
+            myClient.Subscribe(new string[] { "gateway_dali_to_UI_" + GlobalClass.Instance.ConnectionHandler.mqtt.MACAddress }, new byte[] { MqttMsgBase.QOS_LEVEL_EXACTLY_ONCE });
+
             var timestamp = (int)DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1)).TotalSeconds;
 
             GlobalClass.Instance.ConnectionHandler.ConnectionSocket.Send(new PacketRequest("P", "C", "N", "S", "HB", timestamp.ToString("X8"), true, HB_Success, HB_Error));
 
             GlobalClass.Instance.ConnectionHandler.TriggerConnectionEvent(DashboardContainer.ConnectionState.CONNECTED);
-
-            myClient.Subscribe(new string[] { "gateway_dali_to_UI_" + GlobalClass.Instance.ConnectionHandler.mqtt.MACAddress }, new byte[] { MqttMsgBase.QOS_LEVEL_EXACTLY_ONCE });
 
             startCheckRxThread();
         }
