@@ -46,6 +46,9 @@ namespace RENSABEX.Groups
                 if (tempDaliGroup.Name != "") lble_title.Text = tempDaliGroup.Name;
                 else lble_title.Text = "Group " + (tempDaliGroup.Address.Value + 1).ToString();
 
+                // Mono draws a row before its tick is stored unless the refill is drawn once, at
+                // EndUpdate.
+                clb_lights.BeginUpdate();
                 clb_lights.Items.Clear();
                 lights_address.Clear();
                 for (int i = 0; i < DaliTable.NUMBER_OF_LIGHTS; i++)
@@ -57,6 +60,7 @@ namespace RENSABEX.Groups
                         clb_lights.Items.Add(daliLight.Name != "" ? daliLight.Name : "Light " + (i + 1), tempDaliGroup.GetAddress(i));
                     }
                 }
+                clb_lights.EndUpdate();
 
                 cbox_on_bhv.SelectedIndex = ComboBehaviourItem.GetComboboxIndex(cbox_on_bhv, tempDaliGroup.On_command_bhv.Value);
                 cbox_off_bhv.SelectedIndex = ComboBehaviourItem.GetComboboxIndex(cbox_off_bhv, tempDaliGroup.Off_command_bhv.Value);

@@ -44,12 +44,20 @@ namespace RENSABEX.Installation
             return address;
         }
 
+        /// <summary>
+        /// A panel already on the page (moved by CheckAddress) reads DBE for its new address, as a
+        /// choice by hand does, so that its warning follows the address shown.
+        /// </summary>
         public void SetNewAddress(int new_address)
         {
             address = new_address;
             setting_address = true;
             cbox_address.SelectedIndex = new_address;
             setting_address = false;
+            if (Parent != null)
+            {
+                GlobalClass.Instance.DaliTable.MProt_DBE.SetValue(new_address.ToString("X2")).Read();
+            }
         }
 
         public void SetName(string name)

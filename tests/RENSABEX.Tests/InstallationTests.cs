@@ -73,15 +73,18 @@ namespace RENSABEX.Tests
                 // Address 1 belongs to a light already on the bus: DBE warns.
                 first.SelectedIndex = 0;
                 Assert.True(TestApp.Pump(() => warning.Text != ""));
-                // Taking the other panel's address moves that panel away.
+                // Taking the other panel's address moves that panel away, here to the address first
+                // left, and its warning follows the DBE answer for that address.
                 int other = found[1].GetAddress();
+                Label movedWarning = TestApp.Find<Label>(found[1], "lbl_warning");
                 first.SelectedIndex = other;
                 Assert.Equal(other, found[0].GetAddress());
-                Assert.NotEqual(other, found[1].GetAddress());
+                Assert.Equal(0, found[1].GetAddress());
+                Assert.True(TestApp.Pump(() => movedWarning.Text == "Address 1 is already used by a light." && warning.Text == ""));
 
                 first.SelectedIndex = 10;
                 TestApp.Find<ComboBox>(found[1], "cbox_address").SelectedIndex = 11;
-                Assert.True(TestApp.Pump(() => warning.Text == ""));
+                Assert.True(TestApp.Pump(() => warning.Text == "" && movedWarning.Text == ""));
                 foreach (FoundLightPanel x in found)
                 {
                     x.StartAddressing();
