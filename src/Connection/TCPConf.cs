@@ -93,19 +93,24 @@ namespace RENSABEX.Connection
 
         public bool SetIP(string ip1, string ip2, string ip3, string ip4)
         {
-            // On a failed parse TryParse still writes the out field, so ip becomes null rather
-            // than keeping its old value, and GetIP2Hex will then throw.
-            return IPAddress.TryParse(ip1 + "." + ip2 + "." + ip3 + "." + ip4, out ip);
+            // Parsed into a local first: a failed parse keeps the old address.
+            if (!IPAddress.TryParse(ip1 + "." + ip2 + "." + ip3 + "." + ip4, out IPAddress parsed)) return false;
+            ip = parsed;
+            return true;
         }
         public bool SetNetmask(string ip1, string ip2, string ip3, string ip4)
         {
-            // A failed parse leaves nm null, which makes GetNetmask2Hex throw.
-            return IPAddress.TryParse(ip1 + "." + ip2 + "." + ip3 + "." + ip4, out nm);
+            // A failed parse keeps the old netmask.
+            if (!IPAddress.TryParse(ip1 + "." + ip2 + "." + ip3 + "." + ip4, out IPAddress parsed)) return false;
+            nm = parsed;
+            return true;
         }
         public bool SetGateway(string ip1, string ip2, string ip3, string ip4)
         {
-            // A failed parse leaves gw null, which makes GetGateway2Hex throw.
-            return IPAddress.TryParse(ip1 + "." + ip2 + "." + ip3 + "." + ip4, out gw);
+            // A failed parse keeps the old gateway.
+            if (!IPAddress.TryParse(ip1 + "." + ip2 + "." + ip3 + "." + ip4, out IPAddress parsed)) return false;
+            gw = parsed;
+            return true;
         }
 
         public string GetIP2Hex()

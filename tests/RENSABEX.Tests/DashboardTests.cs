@@ -110,10 +110,12 @@ namespace RENSABEX.Tests
                 DashboardContainer d = g.Dashboard;
                 g.Home.ClearlistBox();
                 MProtSocket before = g.ConnectionHandler.ConnectionSocket;
+                System.Net.IPAddress address = g.ConnectionHandler.tcp.Ip;
                 TestApp.Find<RadioButton>(d, "rb_tcp").Checked = true;
                 TestApp.Find<TextBox>(d, "txt_ip_1").Text = "abc";
                 d.ConnectToServer();
                 Assert.True(TestApp.WaitAlert("Invalid IP address."));
+                Assert.Equal(address, g.ConnectionHandler.tcp.Ip);
 
                 TestApp.Find<TextBox>(d, "txt_ip_1").Text = "127";
                 TestApp.Find<TextBox>(d, "txt_port").Text = "x";
