@@ -109,10 +109,9 @@ namespace RENSABEX.Groups
 
 			try
 			{
-				// The warmest bound is checked first, so if Coolest is above Warmest, the value
-				// ends at Coolest.
-				if (num_colour_control.Value > this.TempDaliGroup.Colour.Warmest.GetKelvin()) num_colour_control.Value = this.TempDaliGroup.Colour.Warmest.GetKelvin();
-				if (num_colour_control.Value < this.TempDaliGroup.Colour.Coolest.GetKelvin()) num_colour_control.Value = this.TempDaliGroup.Colour.Coolest.GetKelvin();
+				// Warmest is the lower kelvin bound and Coolest the upper one, as in ColourDetails.
+				if (num_colour_control.Value > this.TempDaliGroup.Colour.Coolest.GetKelvin()) num_colour_control.Value = this.TempDaliGroup.Colour.Coolest.GetKelvin();
+				if (num_colour_control.Value < this.TempDaliGroup.Colour.Warmest.GetKelvin()) num_colour_control.Value = this.TempDaliGroup.Colour.Warmest.GetKelvin();
 
 				// The cast drops any fraction, so 2700.6 becomes 2700.
 				num_colour_control.Value = (int)num_colour_control.Value;
