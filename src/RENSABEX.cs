@@ -450,9 +450,11 @@ namespace RENSABEX
             clonedLight.Min = Min.Clone();
             clonedLight.System_failure = System_failure.Clone();
             clonedLight.Power_on = Power_on.Clone();
-            clonedLight.Fade_on_time = Fade_on_time.Clone();
-            clonedLight.Fade_off_time = Fade_off_time.Clone();
-            clonedLight.Fade_rate = Fade_rate.Clone();
+            // The fade fields are set directly: the setters' 1..15 clamp would change a copy of a
+            // light that still holds the constructor's 0.
+            clonedLight.fade_on_time = fade_on_time.Clone();
+            clonedLight.fade_off_time = fade_off_time.Clone();
+            clonedLight.fade_rate = fade_rate.Clone();
             clonedLight.Status = Status.Clone();
             clonedLight.Custom_scene = MethodExtensions.Extensions.Clone<DaliPowerValue>(this.Custom_scene);
             clonedLight.Scenes = MethodExtensions.Extensions.Clone<DaliSceneValue>(this.Scenes);
@@ -482,9 +484,11 @@ namespace RENSABEX
             daliLight.Min = Min.Clone();
             daliLight.System_failure = System_failure.Clone();
             daliLight.Power_on = Power_on.Clone();
-            daliLight.Fade_on_time = Fade_on_time.Clone();
-            daliLight.Fade_off_time = Fade_off_time.Clone();
-            daliLight.Fade_rate = Fade_rate.Clone();
+            // The fade fields are set directly: the setters' 1..15 clamp would change a copy of a
+            // light that still holds the constructor's 0.
+            daliLight.fade_on_time = fade_on_time.Clone();
+            daliLight.fade_off_time = fade_off_time.Clone();
+            daliLight.fade_rate = fade_rate.Clone();
             daliLight.Status = Status.Clone();
             daliLight.Custom_scene = MethodExtensions.Extensions.Clone<DaliPowerValue>(this.Custom_scene);
             daliLight.Scenes = MethodExtensions.Extensions.Clone<DaliSceneValue>(this.Scenes);
@@ -1150,19 +1154,22 @@ namespace RENSABEX
         }
 
         /// <summary>
-        /// Only the members set in this initializer are copied. The others keep their defaults.
+        /// Copies every member, the colour value and the physical limits included.
         /// </summary>
         public DaliColour Clone()
         {
             DaliColour clonedColour = new DaliColour()
             {
+                ColourValue = this.ColourValue.Clone(),
                 DeviceType = this.DeviceType.Clone(),
                 ColourStatus = this.ColourStatus.Clone(),
                 ColourType = this.ColourType.Clone(),
                 System_failure = this.System_failure.Clone(),
                 Power_on = this.Power_on.Clone(),
                 Coolest = this.Coolest.Clone(),
-                Warmest = this.Warmest.Clone()
+                Warmest = this.Warmest.Clone(),
+                Coolest_phy = this.Coolest_phy.Clone(),
+                Warmest_phy = this.Warmest_phy.Clone()
             };
 
             return clonedColour;
@@ -1177,6 +1184,9 @@ namespace RENSABEX
             daliColour.Power_on = this.Power_on.Clone();
             daliColour.Coolest = this.Coolest.Clone();
             daliColour.Warmest = this.Warmest.Clone();
+            daliColour.ColourValue = this.ColourValue.Clone();
+            daliColour.Coolest_phy = this.Coolest_phy.Clone();
+            daliColour.Warmest_phy = this.Warmest_phy.Clone();
         }
     }
 

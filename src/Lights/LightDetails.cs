@@ -149,8 +149,10 @@ namespace RENSABEX.Lights
             clone.System_failure_bhv.Value = ((ComboBehaviourItem)cbox_system_failure_bhv.SelectedItem).Value;
 
             DaliLight light = GlobalClass.Instance.DaliTable.DaliLights[clone.Address.Value];
-            // CopyTo also copies the panel: the page may have made a new one since the clone.
+            // CopyTo also copies the panel and the colour: the page may have made a new panel, and
+            // the colour window may have read the colour, since the clone.
             clone.lightPanel = light.lightPanel;
+            clone.Colour = light.Colour;
             clone.CopyTo(light);
             light.WriteInfo();
         }
