@@ -204,7 +204,7 @@ namespace RENSABEX
         /// </summary>
         public object Clone()
         {
-            return new PacketRequest(Method, Sender, Type, Receiver, Key, Value, waitingForResponse, Id, Success_callback, Error_callback) { timeStampCreation = timeStampCreation, timeStampSend = timeStampSend };
+            return new PacketRequest(Method, Sender, Type, Receiver, Key, Value, haveToWaitForResponse, Id, timeout_send, Success_callback, Error_callback) { timeStampCreation = timeStampCreation, timeStampSend = timeStampSend };
         }
     }
 
@@ -213,8 +213,8 @@ namespace RENSABEX
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         public PacketRequest(MProtDataType<T> mProtData) : base()
         {
-            // Any exception, including the length check below, is caught and logged here. The
-            // object is still created, with whatever fields were set before the error.
+            // Any exception, including the length check below, is logged here and thrown on, so
+            // no request is made from a failed or oversized value.
             try
             {
                 Method = mProtData.Method;
@@ -243,6 +243,7 @@ namespace RENSABEX
             catch (Exception ex)
             {
                 Console.WriteLine("E0017: " + ex.ToString());
+                throw;
             }
         }
     }

@@ -37,7 +37,10 @@ namespace RENSABEX.Lights
                 Text = Text,
                 Font = Font,
                 Location = Location,
-                Width = Width
+                Width = Width,
+                // Light and group names are 32 characters in the gateway's records, as in the
+                // found-light name box; a longer one would make a request too long to send.
+                MaxLength = 32
             };
             editBox.KeyDown += EditBox_KeyDown;
             editBox.LostFocus += (s, e) => StopEditing(false);
