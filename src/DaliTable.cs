@@ -911,7 +911,9 @@ namespace RENSABEX {
             this.DaliLights[i].Colour.Coolest_phy = new DaliValue16Bit(Tools.GetIntFromHex(4, ref value, true));
             this.DaliLights[i].Colour.Warmest_phy = new DaliValue16Bit(Tools.GetIntFromHex(4, ref value, true));
 
-            this.DaliLights[i].colourDetails?.UpdateLightDetailsUI();
+            if (this.DaliLights[i].colourDetails != null && !this.DaliLights[i].colourDetails.IsDisposed) {
+                this.DaliLights[i].colourDetails.UpdateLightDetailsUI();
+            }
 
             return i;
         }

@@ -258,7 +258,10 @@ namespace RENSABEX.Lights
 				if ((TempDaliLight.Colour.DeviceType.Value & 0x100) == 0)
 				{
 					GlobalClass.Instance.Home.Alert("Colour not available for this ECG");
+					// Enabled first: the form starts disabled, and Mono does not close a disabled form.
+					this.Enabled = true;
 					TempDaliLight.colourDetails.Close();
+					return;
 				}
 
 				UpdateDeviceType(TempDaliLight.Colour.DeviceType.Value);
@@ -311,7 +314,7 @@ namespace RENSABEX.Lights
             }
 
 			// The designer starts the form disabled. It is enabled here after the first refresh,
-			// whether or not the values loaded.
+			// whether or not the values loaded. A light without the colour bit closes it instead.
 			this.Enabled = true;
 		}
 
@@ -437,7 +440,8 @@ namespace RENSABEX.Lights
 
 		private void num_colour_control_ValueChanged_1(object sender, EventArgs e)
 		{
-
+			// A value typed into the box moves the slider, which Confirm sends.
+			tb_colour_control.Value = (int)num_colour_control.Value;
 		}
 
 		private void label3_Click(object sender, EventArgs e)
@@ -485,6 +489,11 @@ namespace RENSABEX.Lights
 			if (disposing && (components != null))
 			{
 				components.Dispose();
+			}
+			// The timer is not in components, so it is released here with the form.
+			if (disposing)
+			{
+				textControlTimer.Dispose();
 			}
 			base.Dispose(disposing);
 		}
