@@ -82,6 +82,11 @@ namespace RENSABEX.Tests
                 powerOn.SelectedIndex = powerOn.FindStringExact("Do nothing");
                 TestApp.Find<Button>(details, "btn_save").PerformClick();
 
+                // A copy of a light keeps its fade values, the constructor's 0 included, and a name
+                // too long for a frame makes no request.
+                Assert.Equal(0, ((DaliLight)new DaliLight(5).Clone()).Fade_on_time.Value);
+                Assert.ThrowsAny<System.Exception>(() => GlobalClass.Instance.DaliTable.MProt_DBNAME.SetValue("00" + new string('n', MProtHandler.MAX_RESPONSE_BODY_LENGHT)).Write());
+
                 light.Max.Value = 0;
                 light.ReadDetailsInfo();
                 Assert.True(TestApp.Pump(() => light.Max.Value == 200));
@@ -105,6 +110,17 @@ namespace RENSABEX.Tests
                 TestApp.Find<Button>(details, "btn_colour").PerformClick();
                 ColourDetails colour = light.colourDetails;
                 Assert.True(TestApp.Pump(() => colour.Enabled));
+
+                // Saving the light's details keeps its colour and physical limits.
+                TestApp.Find<Button>(details, "btn_save").PerformClick();
+                Assert.Equal(250, light.Colour.ColourValue.GetMyrek());
+                Assert.Equal(153, light.Colour.Coolest_phy.GetMyrek());
+
+                // A colour temperature typed into the box is the one Confirm sends.
+                TestApp.Find<NumericUpDown>(colour, "num_colour_control").Value = 5000;
+                TestApp.Find<Button>(colour, "btn_value").PerformClick();
+                Assert.Equal("01" + (1000000 / 5000).ToString("X4"), TestApp.Read(GlobalClass.Instance.DaliTable.MProt_DBCOLOUR.SetValue("01")));
+
                 // 5000 K is 200 mirek.
                 TestApp.Find<TextBox>(colour, "txt_coolest").Text = "5000";
                 TestApp.Find<Button>(colour, "btn_save").PerformClick();
