@@ -446,35 +446,40 @@ namespace RENSABEX.Installation
                 sfd.Filter = "Backup Melbedor | *.ekprj";
                 if (sfd.ShowDialog() == DialogResult.OK)
                 {
-                    StreamWriter sw = new StreamWriter(sfd.OpenFile());
-
-                    string version_string = GlobalClass.Instance.ConnectionHandler.Fw_version.ToString("X8") + " " + DateTime.Now.ToString("dd/MM/yyyy  HH:mm:ss");
-                    // PadRight never shortens, so a version and date string longer than
-                    // BACKUP_INFO_LENGHT fails the check below.
-                    version_string = version_string.PadRight(MProtHandler.BACKUP_INFO_LENGHT, ' ');
-
-                    if (version_string.Length != MProtHandler.BACKUP_INFO_LENGHT)
+                    // The using block closes the file on the early return and on an error too.
+                    using (StreamWriter sw = new StreamWriter(sfd.OpenFile()))
                     {
-                        GlobalClass.Instance.Home.Alert("Info backup error.");
-                        return;
-                    }
+                        string version_string = GlobalClass.Instance.ConnectionHandler.Fw_version.ToString("X8") + " " + DateTime.Now.ToString("dd/MM/yyyy  HH:mm:ss");
+                        // PadRight never shortens, so a version and date string longer than
+                        // BACKUP_INFO_LENGHT fails the check below.
+                        version_string = version_string.PadRight(MProtHandler.BACKUP_INFO_LENGHT, ' ');
 
-                    sw.Write(version_string);
+                        if (version_string.Length != MProtHandler.BACKUP_INFO_LENGHT)
+                        {
+                            GlobalClass.Instance.Home.Alert("Info backup error.");
+                            return;
+                        }
 
-                    // Each 2-char pair is followed by the number of chars left from that pair on,
-                    // as 4 hex digits; LoadGatewayBackup checks these counts when reading the file
-                    // back.
-                    for (int i = 0; i < GlobalClass.Instance.Backup_serialized.Length; i += 2)
-                    {
-                        sw.Write(GlobalClass.Instance.Backup_serialized.Substring(i, 2));
-                        sw.Write((GlobalClass.Instance.Backup_serialized.Length - i).ToString("X4"));
+                        sw.Write(version_string);
+
+                        // Each 2-char pair is followed by the number of chars left from that pair on,
+                        // as 4 hex digits; LoadGatewayBackup checks these counts when reading the file
+                        // back.
+                        for (int i = 0; i < GlobalClass.Instance.Backup_serialized.Length; i += 2)
+                        {
+                            sw.Write(GlobalClass.Instance.Backup_serialized.Substring(i, 2));
+                            sw.Write((GlobalClass.Instance.Backup_serialized.Length - i).ToString("X4"));
+                        }
+                        sw.Dispose();
+                        sw.Close();
                     }
-                    sw.Dispose();
-                    sw.Close();
                 }
 
             }
-            catch { }
+            catch
+            {
+                GlobalClass.Instance.Home.Alert("Error saving file.");
+            }
         }
 
         public void LoadGatewayBackup()
@@ -497,6 +502,7 @@ namespace RENSABEX.Installation
 
                         StreamReader sr = new StreamReader(ofd.FileName);
                         string error_file = sr.ReadToEnd();
+                        sr.Close();
 
                         int i = 0;
                         int len = 0;
@@ -518,7 +524,7 @@ namespace RENSABEX.Installation
                         }
 
                         // A trailing record shorter than 6 chars makes Substring throw; the outer
-                        // catch then ends the load with no alert and nothing is sent.
+                        // catch then alerts and nothing is sent.
                         while (i < error_file.Length)
                         {
                             string val = error_file.Substring(i, 2);
@@ -566,7 +572,10 @@ namespace RENSABEX.Installation
                     this.SendBackup();
                 }
             }
-            catch { }
+            catch
+            {
+                GlobalClass.Instance.Home.Alert("Error reading file.");
+            }
             finally
             {
                 GlobalClass.Instance.ConnectionHandler.HeartBeat = true;
