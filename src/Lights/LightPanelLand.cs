@@ -69,7 +69,12 @@ namespace RENSABEX.Lights
             int cy = pb_light_state.Height / 2;
             int c = Math.Min(cx, cy);
             graphicsImage.FillEllipse(brush, x, y, c, c);
+            brush.Dispose();
+            graphicsImage.Dispose();
+            // The dot is redrawn on every update, so the bitmap it replaces is released.
+            Image previous = pb_light_state.Image;
             pb_light_state.Image = volume_control;
+            previous?.Dispose();
         }
 
         delegate void updateLightInfoDelegate();
@@ -236,13 +241,17 @@ namespace RENSABEX.Lights
         public void expand_light()
         {
             open_light.Tag = 1;
+            Image previous = open_light.Image;
             open_light.Image = (Image)new Bitmap(Properties.Resources.arrow_up_24x24);
+            previous?.Dispose();
             this.Height = LIGHT_PANEL_HEIGHT_MAX;
         }
         public void collapse_light()
         {
             open_light.Tag = 0;
+            Image previous = open_light.Image;
             open_light.Image = (Image)new Bitmap(Properties.Resources.arrow_down_24x24);
+            previous?.Dispose();
             this.Height = LIGHT_PANEL_HEIGHT_MIN;
         }
 
