@@ -172,7 +172,8 @@ namespace RENSABEX
                     {
                         GlobalClass.Instance.ConnectionHandler.TriggerSendEvent(false, packet);
                         packet.Error_callback(packet);
-                        TxQueue.RemoveQueueElementAt(0);
+                        // Removed by reference: a reply may have taken it off the head meanwhile.
+                        TxQueue.RemoveFromQueue(packet);
 
                     }
                 }
@@ -236,7 +237,7 @@ namespace RENSABEX
 
                                 v_PacketResponse.PacketRequest = (PacketRequest)request.Clone();
 
-                                TxQueue.RemoveQueueElementAt(i);
+                                TxQueue.RemoveFromQueue(request);
 
                                 if (GlobalClass.Instance.MProtHandler.Fullduplex)
                                 {

@@ -159,7 +159,7 @@ namespace TCPClient
                     if (queued != null && queued.waitingForResponse && queued.Id == response.Id)
                     {
                         request = queued;
-                        TxQueue.RemoveQueueElementAt(i);
+                        TxQueue.RemoveFromQueue(queued);
                         break;
                     }
                 }
@@ -244,7 +244,7 @@ namespace TCPClient
                 if (packet.attempts >= MAX_REQUEST_ATTEMPTS)
                 {
                     GlobalClass.Instance.ConnectionHandler.TriggerSendEvent(false, packet);
-                    TxQueue.RemoveQueueElementAt(0);
+                    TxQueue.RemoveFromQueue(packet);
                     packet.Error_callback?.Invoke(packet);
                 }
             }
