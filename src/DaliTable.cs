@@ -210,12 +210,12 @@ namespace RENSABEX {
             try {
                 if (packet.checkStateAndKey(GlobalClass.Instance.DaliTable.MProt_DBA.Key) && packet.Method == "G") {
                     if (packet.Value != "")
-                    if (GlobalClass.Instance.Home.ActivePage == 5 && GlobalClass.Instance.LightsContainer != null && GlobalClass.Instance.LightsContainer.Visible) {
+                    if (GlobalClass.Instance.Home.ActivePage == (int)Home.EnumActivePage.LIGHTS && GlobalClass.Instance.LightsContainer != null && GlobalClass.Instance.LightsContainer.Visible) {
                         GlobalClass.Instance.LightsContainer.ReadLights(packet.Value);
                     }
                 }
                 if (packet.checkStateAndKey(GlobalClass.Instance.DaliTable.MProt_DBA.Key) && packet.Method == "P") {
-                    if (GlobalClass.Instance.Home.ActivePage == 1 && GlobalClass.Instance.InstallationContainer != null && GlobalClass.Instance.InstallationContainer.Visible) {
+                    if (GlobalClass.Instance.Home.ActivePage == (int)Home.EnumActivePage.INSTALLATION && GlobalClass.Instance.InstallationContainer != null && GlobalClass.Instance.InstallationContainer.Visible) {
                         GlobalClass.Instance.Home.Alert("Address changed.");
                     }
                 }
@@ -236,7 +236,7 @@ namespace RENSABEX {
             try {
                 if (packet.checkStateAndKey(GlobalClass.Instance.DaliTable.MProt_DBAR.Key) && packet.Method == "G") {
                     if (packet.Value != "") {
-                        if (GlobalClass.Instance.Home.ActivePage == 1 && GlobalClass.Instance.InstallationContainer != null && GlobalClass.Instance.InstallationContainer.Visible) {
+                        if (GlobalClass.Instance.Home.ActivePage == (int)Home.EnumActivePage.INSTALLATION && GlobalClass.Instance.InstallationContainer != null && GlobalClass.Instance.InstallationContainer.Visible) {
                             GlobalClass.Instance.InstallationContainer.Added_new_address = true; // This is used to reload group, scene and lights information AFTER the addition of a new light
                         }
                     }
@@ -255,7 +255,7 @@ namespace RENSABEX {
             try {
                 if (packet.checkStateAndKey(GlobalClass.Instance.DaliTable.MProt_DBE.Key) && packet.Method == "G") {
                     if (packet.Value != "") {
-                        if (GlobalClass.Instance.Home.ActivePage == 1 && GlobalClass.Instance.InstallationContainer != null && GlobalClass.Instance.InstallationContainer.Visible) {
+                        if (GlobalClass.Instance.Home.ActivePage == (int)Home.EnumActivePage.INSTALLATION && GlobalClass.Instance.InstallationContainer != null && GlobalClass.Instance.InstallationContainer.Visible) {
                             GlobalClass.Instance.InstallationContainer.CheckLightAddressedReceived(packet);
                         }
                     }
@@ -273,7 +273,7 @@ namespace RENSABEX {
         /// </summary>
         private static void DBI_Failed(PacketRequest packet) {
             GlobalClass.Instance.Home.Alert("Error while reading the ballast information.");
-            if (GlobalClass.Instance.Home.ActivePage == 5 && GlobalClass.Instance.LightsContainer != null && GlobalClass.Instance.LightsContainer.Visible && GlobalClass.Instance.LightsContainer.updating_lights) {
+            if (GlobalClass.Instance.Home.ActivePage == (int)Home.EnumActivePage.LIGHTS && GlobalClass.Instance.LightsContainer != null && GlobalClass.Instance.LightsContainer.Visible && GlobalClass.Instance.LightsContainer.updating_lights) {
                 GlobalClass.Instance.LightsContainer.UpdateNextLight();
             }
         }
@@ -297,7 +297,7 @@ namespace RENSABEX {
          */
         private static void DBIP_Failed(PacketRequest packet){
             GlobalClass.Instance.Home.Alert("Error while reading the ballast information.");
-            if (GlobalClass.Instance.Home.ActivePage == 5 && GlobalClass.Instance.LightsContainer != null && GlobalClass.Instance.LightsContainer.Visible && GlobalClass.Instance.LightsContainer.updating_lights) {
+            if (GlobalClass.Instance.Home.ActivePage == (int)Home.EnumActivePage.LIGHTS && GlobalClass.Instance.LightsContainer != null && GlobalClass.Instance.LightsContainer.Visible && GlobalClass.Instance.LightsContainer.updating_lights) {
                 GlobalClass.Instance.LightsContainer.UpdateNextLight();
             }
         }
@@ -316,7 +316,7 @@ namespace RENSABEX {
                 if (packet.checkStateAndKey(GlobalClass.Instance.DaliTable.MProt_DBIP.Key) && packet.Method == "P") {
                 }
                 if (packet.Method == "G" && packet.Key == GlobalClass.Instance.DaliTable.MProt_DBIP.Key) {
-                    if (GlobalClass.Instance.Home.ActivePage == 5 && GlobalClass.Instance.LightsContainer != null && GlobalClass.Instance.LightsContainer.Visible && GlobalClass.Instance.LightsContainer.updating_lights) {
+                    if (GlobalClass.Instance.Home.ActivePage == (int)Home.EnumActivePage.LIGHTS && GlobalClass.Instance.LightsContainer != null && GlobalClass.Instance.LightsContainer.Visible && GlobalClass.Instance.LightsContainer.updating_lights) {
                         GlobalClass.Instance.LightsContainer.UpdateNextLight();
                     }
                 }
@@ -629,9 +629,9 @@ namespace RENSABEX {
                 if (packet.checkStateAndKey(GlobalClass.Instance.DaliTable.MProt_DCONF.Key) && packet.Method == "G") {
                     // Server responded to DCONF-GET request
                     if (packet.Value != "") {
-                        if (GlobalClass.Instance.Home.ActivePage == 5 && GlobalClass.Instance.LightsContainer != null && GlobalClass.Instance.LightsContainer.Visible) {
+                        if (GlobalClass.Instance.Home.ActivePage == (int)Home.EnumActivePage.LIGHTS && GlobalClass.Instance.LightsContainer != null && GlobalClass.Instance.LightsContainer.Visible) {
                             GlobalClass.Instance.LightsContainer.AskConfigurationMode(packet.Value);
-                        } else if (GlobalClass.Instance.Home.ActivePage == 1 && GlobalClass.Instance.InstallationContainer != null && GlobalClass.Instance.InstallationContainer.Visible) {
+                        } else if (GlobalClass.Instance.Home.ActivePage == (int)Home.EnumActivePage.INSTALLATION && GlobalClass.Instance.InstallationContainer != null && GlobalClass.Instance.InstallationContainer.Visible) {
                             GlobalClass.Instance.InstallationContainer.AskConfigurationMode(packet.Value);
                         }
                     }

@@ -43,7 +43,7 @@ namespace RENSABEX
         /// Holds the ordinal of EnumActivePage: 0 dashboard, 1 installation, 2 broadcast, 3 groups,
         /// 4 scenes, 5 lights, 6 info. Each init method sets its own value.
         /// </summary>
-        public int ActivePage = 0;
+        public int ActivePage = (int)EnumActivePage.DASHBOARD;
         public enum EnumActivePage { DASHBOARD, INSTALLATION, BROADCAST, GROUPS, SCENES, LIGHTS, INFO }
 
         private int count_alert = 0;
@@ -375,7 +375,7 @@ namespace RENSABEX
                 return;
             }
 
-            ActivePage = 0;
+            ActivePage = (int)EnumActivePage.DASHBOARD;
             hometitle.Text = "Dashboard";
             // 60,60,60 marks the active button. 39,39,39 matches the sidepanel background, so
             // inactive buttons blend in.
@@ -438,7 +438,7 @@ namespace RENSABEX
                 return;
             }
 
-            ActivePage = 1;
+            ActivePage = (int)EnumActivePage.INSTALLATION;
             hometitle.Text = "Installation";
             installationbutton.BackColor = Color.FromArgb(255, 60, 60, 60);
             dashboardbutton.BackColor = Color.FromArgb(255, 39, 39, 39);
@@ -505,7 +505,7 @@ namespace RENSABEX
                 return;
             }
 
-            ActivePage = 2;
+            ActivePage = (int)EnumActivePage.BROADCAST;
             hometitle.Text = "Broadcast";
             broadcastbutton.BackColor = Color.FromArgb(255, 60, 60, 60);
             installationbutton.BackColor = Color.FromArgb(255, 39, 39, 39);
@@ -562,7 +562,7 @@ namespace RENSABEX
 
         public void initLights()
         {
-            ActivePage = 5;
+            ActivePage = (int)EnumActivePage.LIGHTS;
             hometitle.Text = "Lights";
             lightsbutton.BackColor = Color.FromArgb(255, 60, 60, 60);
             dashboardbutton.BackColor = Color.FromArgb(255, 39, 39, 39);
@@ -619,7 +619,7 @@ namespace RENSABEX
 
         public void initGroups()
         {
-            ActivePage = 3;
+            ActivePage = (int)EnumActivePage.GROUPS;
             hometitle.Text = "Groups";
             groupsbutton.BackColor = Color.FromArgb(255, 60, 60, 60);
             dashboardbutton.BackColor = Color.FromArgb(255, 39, 39, 39);
@@ -678,7 +678,7 @@ namespace RENSABEX
 
         public void initScenes()
         {
-            ActivePage = 4;
+            ActivePage = (int)EnumActivePage.SCENES;
             hometitle.Text = "Scenes";
             scenesbutton.BackColor = Color.FromArgb(255, 60, 60, 60);
             dashboardbutton.BackColor = Color.FromArgb(255, 39, 39, 39);
@@ -735,7 +735,7 @@ namespace RENSABEX
         }
         public void initInfo()
         {
-            ActivePage = 6;
+            ActivePage = (int)EnumActivePage.INFO;
             hometitle.Text = "Information";
             infobutton.BackColor = Color.FromArgb(255, 60, 60, 60);
             dashboardbutton.BackColor = Color.FromArgb(255, 39, 39, 39);
