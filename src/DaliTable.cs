@@ -104,8 +104,8 @@ namespace RENSABEX {
         }
 
         /// <summary>
-        /// A reply under another key hides the power supply option. A matching read always shows
-        /// it, and updates it only if a value came back.
+        /// A reply with an error state or under another key hides the power supply option. A
+        /// matching read always shows it, and updates it only if a value came back.
         /// </summary>
         private static void DPWR_Success(PacketResponse packet) {
             try {
@@ -280,9 +280,8 @@ namespace RENSABEX {
         private static void DBI_Success(PacketResponse packet) {
             try {
                 if (packet.checkStateAndKey(GlobalClass.Instance.DaliTable.MProt_DBI.Key) && packet.Method == "G") {
-                    GlobalClass g = GlobalClass.Instance;
                     if (packet.Value != "") {
-                        g.DaliTable.UpdateLightDetails(packet.Value);
+                        GlobalClass.Instance.DaliTable.UpdateLightDetails(packet.Value);
                     }   
                 }
                 if (packet.checkStateAndKey(GlobalClass.Instance.DaliTable.MProt_DBI.Key) && packet.Method == "P"){ // the light details have been updated on the server
@@ -308,9 +307,8 @@ namespace RENSABEX {
         private static void DBIP_Success(PacketResponse packet) {
             try {
                 if (packet.checkStateAndKey(GlobalClass.Instance.DaliTable.MProt_DBIP.Key) && packet.Method == "G") {
-                    GlobalClass g = GlobalClass.Instance;
                     if (packet.Value != "") {
-                        g.DaliTable.StringToLightInfo(packet.Value);
+                        GlobalClass.Instance.DaliTable.StringToLightInfo(packet.Value);
                     }
                 }
                 if (packet.checkStateAndKey(GlobalClass.Instance.DaliTable.MProt_DBIP.Key) && packet.Method == "P") {
@@ -441,9 +439,8 @@ namespace RENSABEX {
             try {
                 if (packet.checkStateAndKey(GlobalClass.Instance.DaliTable.MProt_DGI.Key) && packet.Method == "G") {
                     // Server responded to DGI-GET request
-                    GlobalClass g = GlobalClass.Instance;
                     if (packet.Value != "") {
-                        g.DaliTable.UpdateGroup(packet.Value);
+                        GlobalClass.Instance.DaliTable.UpdateGroup(packet.Value);
                     }
                 }
                 if (packet.checkStateAndKey(GlobalClass.Instance.DaliTable.MProt_DGI.Key) && packet.Method == "P") {
@@ -523,9 +520,8 @@ namespace RENSABEX {
             try {
                 if (packet.checkStateAndKey(GlobalClass.Instance.DaliTable.MProt_DSI.Key) && packet.Method == "G") {
                     // Server responded to DSI-GET request
-                    GlobalClass g = GlobalClass.Instance;
                     if (packet.Value != "") {
-                        g.DaliTable.UpdateScene(packet.Value);
+                        GlobalClass.Instance.DaliTable.UpdateScene(packet.Value);
                     }
                 }
                 if (packet.checkStateAndKey(GlobalClass.Instance.DaliTable.MProt_DSI.Key) && packet.Method == "P") {
@@ -558,9 +554,8 @@ namespace RENSABEX {
             try {
                 if (packet.checkStateAndKey(GlobalClass.Instance.DaliTable.MProt_DBRI.Key) && packet.Method == "G") {
                     // Server responded to DBRI-GET request
-                    GlobalClass g = GlobalClass.Instance;
                     if (packet.Value != "") {
-                        g.DaliTable.UpdateBroadcast(packet.Value);
+                        GlobalClass.Instance.DaliTable.UpdateBroadcast(packet.Value);
                     }
                 }
                 if (packet.checkStateAndKey(GlobalClass.Instance.DaliTable.MProt_DBRI.Key) && packet.Method == "P") {
@@ -744,9 +739,8 @@ namespace RENSABEX {
         private static void DBIC_Success(PacketResponse packet) {
             try {
                 if (packet.checkStateAndKey(GlobalClass.Instance.DaliTable.MProt_DBIC.Key) && packet.Method == "G") {
-                    GlobalClass g = GlobalClass.Instance;
                     if (packet.Value != "") {
-                        g.DaliTable.UpdateLightColourDetails(packet.Value);
+                        GlobalClass.Instance.DaliTable.UpdateLightColourDetails(packet.Value);
                     }
                 }
                 if (packet.checkStateAndKey(GlobalClass.Instance.DaliTable.MProt_DBIC.Key) && packet.Method == "P") { // the light details have been updated on the server
@@ -865,16 +859,16 @@ namespace RENSABEX {
             for (int j = 0; j < NUMBER_OF_SCENES; j++) {
                 this.DaliLights[i].Custom_scene[j].Value = Tools.GetIntFromHex(2, ref value, true);
             }
-            int k = 0;
+            int sceneType = 0;
             // Then sixteen scene type bytes. 255 marks the scene unused and leaves its old Type in
             // place; any other value marks it used and stores the value as the Type.
             for (int j = 0; j < NUMBER_OF_SCENES; j++) {
-                k = Tools.GetIntFromHex(2, ref value, true);
-                if (k == 255) {
+                sceneType = Tools.GetIntFromHex(2, ref value, true);
+                if (sceneType == DALI_MASK) {
                     this.DaliLights[i].Scenes[j].isUsed = false;
                 } else {
                     this.DaliLights[i].Scenes[j].isUsed = true;
-                    this.DaliLights[i].Scenes[j].Type = k;
+                    this.DaliLights[i].Scenes[j].Type = sceneType;
                 }
 
             }
@@ -891,7 +885,8 @@ namespace RENSABEX {
         }
 
         /// <summary>
-        /// Parses one DBIC reply: the index, then the address, then the colour fields. 16-bit
+        /// Parses one DBIC reply: the leading two hex digits give the index and, read again, the
+        /// address; then come the colour fields. 16-bit
         /// fields take four hex digits and 8-bit ones take two. As with the light info, the read
         /// order is the layout.
         /// </summary>
@@ -947,8 +942,7 @@ namespace RENSABEX {
             int i = Tools.GetIntFromHex(2, ref value, true);
             // The 16 characters are trimmed before the base-16 parse. A non-hex character makes
             // Convert throw a FormatException, which DGI_Success catches and logs.
-            ulong l = Convert.ToUInt64(Tools.GetnCharFromString(16, ref value, true).Trim(), 16);
-            this.DaliGroups[i].Light_mask = l;
+            this.DaliGroups[i].Light_mask = Convert.ToUInt64(Tools.GetnCharFromString(16, ref value, true).Trim(), 16);
             this.DaliGroups[i].On_command_bhv.Value = Tools.GetIntFromHex(2, ref value, true);
             this.DaliGroups[i].Off_command_bhv.Value = Tools.GetIntFromHex(2, ref value, true);
             this.DaliGroups[i].Power_on_bhv.Value = Tools.GetIntFromHex(2, ref value, true);
@@ -959,8 +953,8 @@ namespace RENSABEX {
 
         /// <summary>
         /// Parses one DSI reply for a single scene. After the two-digit scene index come 64 custom
-        /// values, then 64 type values, in light order: 256 hex digits in all. A shorter string
-        /// fails partway through, so the lights before the failure are already updated.
+        /// values, then 64 type values, in light order: 256 hex digits after the index. A value
+        /// missing from a shorter string is read as 0.
         /// </summary>
         public void UpdateScene(string value){
             int i = Tools.GetIntFromHex(2, ref value, true);
@@ -968,8 +962,7 @@ namespace RENSABEX {
                 this.DaliLights[j].Custom_scene[i].Value = Tools.GetIntFromHex(2, ref value, true);
             }
             for (int j = 0; j < NUMBER_OF_LIGHTS; j++) {
-                int k = Tools.GetIntFromHex(2, ref value, true);
-                this.DaliLights[j].Scenes[i].Set(k);
+                this.DaliLights[j].Scenes[i].Set(Tools.GetIntFromHex(2, ref value, true));
             }
             this.ScenePanel[i]?.UpdateSceneInfo();
         }
@@ -997,8 +990,7 @@ namespace RENSABEX {
         #endregion
 
         /// <summary>
-        /// Panels are released first, then the callbacks are unsubscribed, so no late reply can
-        /// refresh a disposed panel.
+        /// Disposes the panels, then unsubscribes the push callbacks.
         /// </summary>
         public void Dispose() {
             for (int i = 0; i < NUMBER_OF_GROUPS; i++) {
@@ -1117,7 +1109,7 @@ namespace RENSABEX {
         public MProtDataType<string> MProt_DRST = new MProtDataType<string>("DRST", "C", "D", "P", true, new System.Action<PacketResponse>(DRST_Success), new System.Action<PacketRequest>(DRST_Failed));
 
         /// <summary>
-        /// DBA gets a 4000 ms timeout, longer than the other types.
+        /// DBA gets a 4000 ms timeout instead of the 700 ms default.
         /// </summary>
         public MProtDataType<string> MProt_DBA = new MProtDataType<string>("DBA", "C", "D", "N", /*timeout 4s*/ 4000, true, new System.Action<PacketResponse>(DBA_Success), new System.Action<PacketRequest>(DBA_Failed));
         public MProtDataType<string> MProt_DBAR = new MProtDataType<string>("DBAR", "C", "D", "P", true, new System.Action<PacketResponse>(DBAR_Success), new System.Action<PacketRequest>(DBAR_Failed));
