@@ -35,7 +35,7 @@ namespace RENSABEX
                 
                     try
                     {
-                        PacketResponse p = bCollection.Take();
+                        PacketResponse p = ResponseQueue.Take();
                         if (p.PacketRequest.Success_callback != null)
                         {
                             p.PacketRequest.Success_callback(p);
@@ -149,7 +149,7 @@ namespace RENSABEX
                                                                                             {0xFF, "Multiple light source type"}
         };
 
-        public static BlockingCollection<PacketResponse> bCollection = new BlockingCollection<PacketResponse>(200);
+        public static BlockingCollection<PacketResponse> ResponseQueue = new BlockingCollection<PacketResponse>(200);
 
         public static Dictionary<int, String> ErrorCodeDictionary = new Dictionary<int, String>
         { {0x0001, "General Error"},

@@ -241,7 +241,7 @@ namespace RENSABEX
 
                                 if (GlobalClass.Instance.MProtHandler.Fullduplex)
                                 {
-                                    MProtHandler.bCollection.Add(v_PacketResponse);
+                                    MProtHandler.ResponseQueue.Add(v_PacketResponse);
                                 }
                                 else
                                 {
@@ -266,7 +266,7 @@ namespace RENSABEX
 
                             if (GlobalClass.Instance.MProtHandler.Fullduplex)
                             {
-                                MProtHandler.bCollection.Add(v_PacketResponse);
+                                MProtHandler.ResponseQueue.Add(v_PacketResponse);
                             }
                             else
                             {

@@ -176,7 +176,7 @@ namespace TCPClient
 
                 if (GlobalClass.Instance.MProtHandler.Fullduplex)
                 {
-                    MProtHandler.bCollection.Add(response);
+                    MProtHandler.ResponseQueue.Add(response);
                 }
                 else
                 {
