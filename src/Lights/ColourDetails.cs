@@ -34,7 +34,7 @@ namespace RENSABEX.Lights
 		DaliValue16Bit lastColourControlValue = new DaliValue16Bit();
 		public System.Timers.Timer textControlTimer = new System.Timers.Timer();
 		private delegate void ControlTextValueDelegate();
-		private delegate void SendPowerControlValueDelegate();
+		private delegate void SendColourControlValueDelegate();
 
 		class ComboAddressItem
 		{
@@ -53,11 +53,11 @@ namespace RENSABEX.Lights
 			}
 		}
 
-		private void SendPowerControlValue()
+		private void SendColourControlValue()
 		{
 			if (this.InvokeRequired)
 			{
-				this.Invoke(new SendPowerControlValueDelegate(SendPowerControlValue));
+				this.Invoke(new SendColourControlValueDelegate(SendColourControlValue));
 				return;
 			}
 
@@ -129,7 +129,7 @@ namespace RENSABEX.Lights
 
 			// The 64 entries cover indexes 0 to 63, so the SelectedIndex assignment below throws
 			// for an address outside that range.
-			for (int i = 0; i < 64; i++)
+			for (int i = 0; i < DaliTable.NUMBER_OF_LIGHTS; i++)
 			{
 				cbox_address.Items.Add(new ComboAddressItem(i));
 			}
@@ -207,31 +207,31 @@ namespace RENSABEX.Lights
 		{
 			string devtype = "";
 
-			if ((value & 0x0001) != 0)
+			if ((value & (int)MProtHandler.DeviceTypeValue.FLUORESCENT_DT0) != 0)
 				devtype += "DTO - FLUORESCENT | ";
 
-			if ((value & 0x0002) != 0)
+			if ((value & (int)MProtHandler.DeviceTypeValue.EMERGENCY_DT1) != 0)
 				devtype += "DT1 - EMERGENCY | ";
 
-			if ((value & 0x0004) != 0)
+			if ((value & (int)MProtHandler.DeviceTypeValue.DISCHARGE_DT2) != 0)
 				devtype += "DT2 - DISCHARGE | ";
 
-			if ((value & 0x0008) != 0)
+			if ((value & (int)MProtHandler.DeviceTypeValue.LV_HALOGEN_DT3) != 0)
 				devtype += "DT3 - LOW VOLTAGE HALOGEN | ";
 
-			if ((value & 0x0010) != 0)
+			if ((value & (int)MProtHandler.DeviceTypeValue.INCANDESCENT_DT4) != 0)
 				devtype += "DT4 - INCANDESCENT | ";
 
-			if ((value & 0x0020) != 0)
+			if ((value & (int)MProtHandler.DeviceTypeValue.DC_CONVERSION_DT5) != 0)
 				devtype += "DT5 - DC CONVERSION | ";
 
-			if ((value & 0x0040) != 0)
+			if ((value & (int)MProtHandler.DeviceTypeValue.LED_DT6) != 0)
 				devtype += "DT6 - LED | ";
 
-			if ((value & 0x0080) != 0)
+			if ((value & (int)MProtHandler.DeviceTypeValue.SWITCHING_DT7) != 0)
 				devtype += "DT7 - SWITCHING | ";
 
-			if ((value & 0x0100) != 0)
+			if ((value & (int)MProtHandler.DeviceTypeValue.COLOUR_DT8) != 0)
 				devtype += "DT8 - COLOUR | ";
 
 			lbl_device_type.Text = devtype;
@@ -254,8 +254,7 @@ namespace RENSABEX.Lights
 			{
 
 
-				// 0x100 is the DT8 colour bit decoded in UpdateDeviceType.
-				if ((TempDaliLight.Colour.DeviceType.Value & 0x100) == 0)
+				if ((TempDaliLight.Colour.DeviceType.Value & (int)MProtHandler.DeviceTypeValue.COLOUR_DT8) == 0)
 				{
 					GlobalClass.Instance.Home.Alert("Colour not available for this ECG");
 					// Enabled first: the form starts disabled, and Mono does not close a disabled form.
