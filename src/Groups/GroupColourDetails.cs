@@ -29,7 +29,7 @@ namespace RENSABEX.Groups
 		public System.Timers.Timer textControlTimer = new System.Timers.Timer();
 
 		private delegate void ControlTextValueDelegate();
-		private delegate void SendPowerControlValueDelegate();
+		private delegate void SendColourControlValueDelegate();
 
 		public GroupColourDetails(DaliGroup _TempDaliGroup)
 		{
@@ -39,30 +39,30 @@ namespace RENSABEX.Groups
 
 			// Without a name the title is one-based, so address 0 shows "Group 1".
 			if (this.TempDaliGroup.Name != "") this.lble_group_title.Text = this.TempDaliGroup.Name;
-			else this.lble_group_title.Text = "Group " + ((int)this.TempDaliGroup.Address.Value + 1).ToString();
+			else this.lble_group_title.Text = "Group " + (this.TempDaliGroup.Address.Value + 1).ToString();
 
 			this.lble_group_title.Enabled = false;
 			this.btn_save_params.Enabled = false;
 
 			// These ranges replace the designer's 255 and 254 maximums, so every slider and the
 			// number box work in kelvin from 0 to 10000.
-			this.tb_colour_control.Minimum = 0;
-			this.tb_colour_control.Maximum = 10000;
+			this.tb_colour_control.Minimum = DaliTable.MIN_TEMP_COLOUR_VALUE;
+			this.tb_colour_control.Maximum = DaliTable.MAX_TEMP_COLOUR_VALUE;
 
-			this.num_colour_control.Minimum = 0;
-			this.num_colour_control.Maximum = 10000;
+			this.num_colour_control.Minimum = DaliTable.MIN_TEMP_COLOUR_VALUE;
+			this.num_colour_control.Maximum = DaliTable.MAX_TEMP_COLOUR_VALUE;
 
-			this.tb_coolest.Minimum = 0;
-			this.tb_coolest.Maximum = 10000;
+			this.tb_coolest.Minimum = DaliTable.MIN_TEMP_COLOUR_VALUE;
+			this.tb_coolest.Maximum = DaliTable.MAX_TEMP_COLOUR_VALUE;
 
-			this.tb_warmest.Minimum = 0;
-			this.tb_warmest.Maximum = 10000;
+			this.tb_warmest.Minimum = DaliTable.MIN_TEMP_COLOUR_VALUE;
+			this.tb_warmest.Maximum = DaliTable.MAX_TEMP_COLOUR_VALUE;
 
-			this.tb_power_on.Minimum = 0;
-			this.tb_power_on.Maximum = 10000;
+			this.tb_power_on.Minimum = DaliTable.MIN_TEMP_COLOUR_VALUE;
+			this.tb_power_on.Maximum = DaliTable.MAX_TEMP_COLOUR_VALUE;
 
-			this.tb_system_fail.Minimum = 0;
-			this.tb_system_fail.Maximum = 10000;
+			this.tb_system_fail.Minimum = DaliTable.MIN_TEMP_COLOUR_VALUE;
+			this.tb_system_fail.Maximum = DaliTable.MAX_TEMP_COLOUR_VALUE;
 
 			this.ColourModified = 0;
 
@@ -70,15 +70,13 @@ namespace RENSABEX.Groups
 			this.textControlTimer.Enabled = false;
 		}
 
-		private void SendPowerControlValue()
+		private void SendColourControlValue()
 		{
 			// This may run off the UI thread, so it re-enters itself through Invoke and waits
 			// until that call finishes.
 			if (this.InvokeRequired)
 			{
-				SendPowerControlValueDelegate d = new SendPowerControlValueDelegate(SendPowerControlValue);
-				object[] objs = { };
-				this.Invoke(d, objs);
+				this.Invoke(new SendColourControlValueDelegate(SendColourControlValue));
 				return;
 			}
 
@@ -101,9 +99,7 @@ namespace RENSABEX.Groups
 		{
 			if (this.InvokeRequired)
 			{
-				ControlTextValueDelegate d = new ControlTextValueDelegate(ControlTextValue);
-				object[] objs = { };
-				this.Invoke(d, objs);
+				this.Invoke(new ControlTextValueDelegate(ControlTextValue));
 				return;
 			}
 
@@ -138,9 +134,9 @@ namespace RENSABEX.Groups
 
 		private void num_colour_control_ValueChanged(object sender, EventArgs e)
 		{
-			NumericUpDown temp = (NumericUpDown)sender;
+			NumericUpDown nud = (NumericUpDown)sender;
 
-			this.TempDaliGroup.Colour.ColourValue.SetKelvin((int)temp.Value);
+			this.TempDaliGroup.Colour.ColourValue.SetKelvin((int)nud.Value);
 		}
 
 		private void button1_Click_1(object sender, EventArgs e)
@@ -149,7 +145,6 @@ namespace RENSABEX.Groups
 
 		private void tb_colour_control_Scroll(object sender, EventArgs e)
 		{
-			// This raises ValueChanged, which stores the kelvin in the group's ColourValue.
 			num_colour_control.Value = tb_colour_control.Value;
 
 			this.textControlTimer.Enabled = true;
@@ -166,19 +161,19 @@ namespace RENSABEX.Groups
 
 		public void UpdateDeviceType(int value)
 		{
-			string _str = "";
+			string devtype = "";
 			// Bit n stands for DTn. 0x0140 shows "DT6 - LED | DT8 - COLOUR | ". Zero leaves the
 			// label empty.
-			if ((value & 0x0001) != 0) _str += "DTO - FLUORESCENT | ";
-			if ((value & 0x0002) != 0) _str += "DT1 - EMERGENCY | ";
-			if ((value & 0x0004) != 0) _str += "DT2 - DISCHARGE | ";
-			if ((value & 0x0008) != 0) _str += "DT3 - LOW VOLTAGE HALOGEN | ";
-			if ((value & 0x0010) != 0) _str += "DT4 - INCANDESCENT | ";
-			if ((value & 0x0020) != 0) _str += "DT5 - DC CONVERSION | ";
-			if ((value & 0x0040) != 0) _str += "DT6 - LED | ";
-			if ((value & 0x0080) != 0) _str += "DT7 - SWITCHING | ";
-			if ((value & 0x0100) != 0) _str += "DT8 - COLOUR | ";
-			this.lbl_device_type.Text = _str;
+			if ((value & (int)MProtHandler.DeviceTypeValue.FLUORESCENT_DT0) != 0) devtype += "DTO - FLUORESCENT | ";
+			if ((value & (int)MProtHandler.DeviceTypeValue.EMERGENCY_DT1) != 0) devtype += "DT1 - EMERGENCY | ";
+			if ((value & (int)MProtHandler.DeviceTypeValue.DISCHARGE_DT2) != 0) devtype += "DT2 - DISCHARGE | ";
+			if ((value & (int)MProtHandler.DeviceTypeValue.LV_HALOGEN_DT3) != 0) devtype += "DT3 - LOW VOLTAGE HALOGEN | ";
+			if ((value & (int)MProtHandler.DeviceTypeValue.INCANDESCENT_DT4) != 0) devtype += "DT4 - INCANDESCENT | ";
+			if ((value & (int)MProtHandler.DeviceTypeValue.DC_CONVERSION_DT5) != 0) devtype += "DT5 - DC CONVERSION | ";
+			if ((value & (int)MProtHandler.DeviceTypeValue.LED_DT6) != 0) devtype += "DT6 - LED | ";
+			if ((value & (int)MProtHandler.DeviceTypeValue.SWITCHING_DT7) != 0) devtype += "DT7 - SWITCHING | ";
+			if ((value & (int)MProtHandler.DeviceTypeValue.COLOUR_DT8) != 0) devtype += "DT8 - COLOUR | ";
+			this.lbl_device_type.Text = devtype;
 			this.TempDaliGroup.Colour.DeviceType.Value = value;
 		}
 
@@ -227,13 +222,13 @@ namespace RENSABEX.Groups
 			int act_states = 0;
 			// Eight zero hex digits come before the command byte, 04 here and 05 for dim down.
 			// Address 0x05 gives "050000000004".
-			GlobalClass.Instance.DaliTable.MProt_DBACTC.SetValue(this.TempDaliGroup.Address.ToString("X2") + act_states.ToString("X8") + ((byte)4).ToString("X2")).Write();
+			GlobalClass.Instance.DaliTable.MProt_DBACTC.SetValue(this.TempDaliGroup.Address.ToString("X2") + act_states.ToString("X8") + ((int)MProtHandler.DaliActionValue.DALI_LEVEL_UP_ACTION).ToString("X2")).Write();
 		}
 
 		private void btn_dim_down_Click(object sender, EventArgs e)
 		{
 			int act_states = 0;
-			GlobalClass.Instance.DaliTable.MProt_DBACTC.SetValue(this.TempDaliGroup.Address.ToString("X2") + act_states.ToString("X8") + ((byte)5).ToString("X2")).Write();
+			GlobalClass.Instance.DaliTable.MProt_DBACTC.SetValue(this.TempDaliGroup.Address.ToString("X2") + act_states.ToString("X8") + ((int)MProtHandler.DaliActionValue.DALI_LEVEL_DOWN_ACTION).ToString("X2")).Write();
 		}
 
 		private void btn_save_params_Click(object sender, EventArgs e)
@@ -241,7 +236,7 @@ namespace RENSABEX.Groups
 			if (MessageBox.Show("This action will set the same parameters to all the ECGs belonging to this group, are you sure??",
 				"Edit group", MessageBoxButtons.YesNo) == DialogResult.Yes)
 			{
-				GlobalClass.Instance.DaliTable.DaliGroups[(int)this.TempDaliGroup.Address.Value].WriteColourInfo();
+				GlobalClass.Instance.DaliTable.DaliGroups[this.TempDaliGroup.Address.Value].WriteColourInfo();
 			}
 		}
 
