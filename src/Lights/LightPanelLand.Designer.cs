@@ -63,7 +63,7 @@ namespace RENSABEX.Lights
             this.btn_power_failure = new System.Windows.Forms.Button();
             this.btn_no_address = new System.Windows.Forms.Button();
             this.btn_reset = new System.Windows.Forms.Button();
-            this.btn_change_on = new System.Windows.Forms.Button();
+            this.btn_fade_running = new System.Windows.Forms.Button();
             this.btn_out_of_limits = new System.Windows.Forms.Button();
             this.btn_lamp_ko = new System.Windows.Forms.Button();
             this.btn_ballast_ko = new System.Windows.Forms.Button();
@@ -659,19 +659,19 @@ namespace RENSABEX.Lights
             this.btn_reset.Text = "RESET";
             this.btn_reset.UseVisualStyleBackColor = false;
             // 
-            // btn_change_on
+            // btn_fade_running
             // 
-            this.btn_change_on.BackColor = System.Drawing.Color.Crimson;
-            this.btn_change_on.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btn_change_on.Enabled = false;
-            this.btn_change_on.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btn_change_on.ForeColor = System.Drawing.Color.White;
-            this.btn_change_on.Location = new System.Drawing.Point(463, 98);
-            this.btn_change_on.Name = "btn_change_on";
-            this.btn_change_on.Size = new System.Drawing.Size(138, 23);
-            this.btn_change_on.TabIndex = 68;
-            this.btn_change_on.Text = "FADE RUNNING";
-            this.btn_change_on.UseVisualStyleBackColor = false;
+            this.btn_fade_running.BackColor = System.Drawing.Color.Crimson;
+            this.btn_fade_running.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btn_fade_running.Enabled = false;
+            this.btn_fade_running.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btn_fade_running.ForeColor = System.Drawing.Color.White;
+            this.btn_fade_running.Location = new System.Drawing.Point(463, 98);
+            this.btn_fade_running.Name = "btn_fade_running";
+            this.btn_fade_running.Size = new System.Drawing.Size(138, 23);
+            this.btn_fade_running.TabIndex = 68;
+            this.btn_fade_running.Text = "FADE RUNNING";
+            this.btn_fade_running.UseVisualStyleBackColor = false;
             // 
             // btn_out_of_limits
             // 
@@ -763,7 +763,7 @@ namespace RENSABEX.Lights
             this.btn_power_on.Size = new System.Drawing.Size(48, 48);
             this.btn_power_on.TabIndex = 132;
             this.btn_power_on.UseVisualStyleBackColor = false;
-            this.btn_power_on.Click += new System.EventHandler(this.btn_power_on_Click_1);
+            this.btn_power_on.Click += new System.EventHandler(this.btn_power_on_Click);
             // 
             // open_light
             // 
@@ -799,7 +799,7 @@ namespace RENSABEX.Lights
             this.btn_identify.TabIndex = 62;
             this.btn_identify.Tag = "0";
             this.btn_identify.UseVisualStyleBackColor = false;
-            this.btn_identify.Click += new System.EventHandler(this.btn_power_on_Click);
+            this.btn_identify.Click += new System.EventHandler(this.btn_identify_Click);
             // 
             // btn_details
             // 
@@ -830,7 +830,7 @@ namespace RENSABEX.Lights
             this.Controls.Add(this.btn_power_failure);
             this.Controls.Add(this.btn_no_address);
             this.Controls.Add(this.btn_reset);
-            this.Controls.Add(this.btn_change_on);
+            this.Controls.Add(this.btn_fade_running);
             this.Controls.Add(this.btn_out_of_limits);
             this.Controls.Add(this.btn_lamp_ko);
             this.Controls.Add(this.btn_ballast_ko);
@@ -909,7 +909,7 @@ namespace RENSABEX.Lights
         private System.Windows.Forms.Button btn_power_failure;
         private System.Windows.Forms.Button btn_no_address;
         private System.Windows.Forms.Button btn_reset;
-        private System.Windows.Forms.Button btn_change_on;
+        private System.Windows.Forms.Button btn_fade_running;
         private System.Windows.Forms.Button btn_out_of_limits;
         private System.Windows.Forms.Button btn_lamp_ko;
         private System.Windows.Forms.Button btn_ballast_ko;

@@ -55,8 +55,8 @@ namespace RENSABEX.Lights
 
         private void drawAddressedCircle()
         {
-            Bitmap volume_control = new Bitmap(pb_light_state.Width, pb_light_state.Height);
-            Graphics graphicsImage = Graphics.FromImage(volume_control);
+            Bitmap circle_bitmap = new Bitmap(pb_light_state.Width, pb_light_state.Height);
+            Graphics graphicsImage = Graphics.FromImage(circle_bitmap);
             graphicsImage.SmoothingMode = SmoothingMode.AntiAlias;
             Color color = Color.Red;
             if (isAddressed) color = Color.Green;
@@ -73,7 +73,7 @@ namespace RENSABEX.Lights
             graphicsImage.Dispose();
             // The dot is redrawn on every update, so the bitmap it replaces is released.
             Image previous = pb_light_state.Image;
-            pb_light_state.Image = volume_control;
+            pb_light_state.Image = circle_bitmap;
             previous?.Dispose();
         }
 
@@ -139,12 +139,12 @@ namespace RENSABEX.Lights
             }
         }
 
-        delegate void setAsDisabledDelegate(bool value);
+        delegate void setEnableDelegate(bool value);
         public void setEnable(bool value)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new setAsDisabledDelegate(setEnable), value);
+                this.Invoke(new setEnableDelegate(setEnable), value);
                 return;
             }
 
@@ -192,16 +192,16 @@ namespace RENSABEX.Lights
                     // Each status bit turns one flag red when set and green when clear: 1 ballast,
                     // 2 lamp, 8 out of limits, 16 fade running, 32 reset, 64 no address, 128 power
                     // failure.
-                    btn_ballast_ko.BackColor = (DaliLight.Status.Value & 1) != 0 ? Color.FromArgb(255, 230, 90, 90) : Color.FromArgb(255, 90, 230, 90);
-                    btn_lamp_ko.BackColor = (DaliLight.Status.Value & 2) != 0 ? Color.FromArgb(255, 230, 90, 90) : Color.FromArgb(255, 90, 230, 90);
-                    btn_out_of_limits.BackColor = (DaliLight.Status.Value & 8) != 0 ? Color.FromArgb(255, 230, 90, 90) : Color.FromArgb(255, 90, 230, 90);
-                    btn_change_on.BackColor = (DaliLight.Status.Value & 16) != 0 ? Color.FromArgb(255, 230, 90, 90) : Color.FromArgb(255, 90, 230, 90);
-                    btn_reset.BackColor = (DaliLight.Status.Value & 32) != 0 ? Color.FromArgb(255, 230, 90, 90) : Color.FromArgb(255, 90, 230, 90);
-                    btn_no_address.BackColor = (DaliLight.Status.Value & 64) != 0 ? Color.FromArgb(255, 230, 90, 90) : Color.FromArgb(255, 90, 230, 90);
-                    btn_power_failure.BackColor = (DaliLight.Status.Value & 128) != 0 ? Color.FromArgb(255, 230, 90, 90) : Color.FromArgb(255, 90, 230, 90);
+                    btn_ballast_ko.BackColor = (DaliLight.Status.Value & (int)MProtHandler.DaliStatusValue.GEAR_FAILURE) != 0 ? Color.FromArgb(255, 230, 90, 90) : Color.FromArgb(255, 90, 230, 90);
+                    btn_lamp_ko.BackColor = (DaliLight.Status.Value & (int)MProtHandler.DaliStatusValue.LAMP_FAILURE) != 0 ? Color.FromArgb(255, 230, 90, 90) : Color.FromArgb(255, 90, 230, 90);
+                    btn_out_of_limits.BackColor = (DaliLight.Status.Value & (int)MProtHandler.DaliStatusValue.LIMIT_ERROR) != 0 ? Color.FromArgb(255, 230, 90, 90) : Color.FromArgb(255, 90, 230, 90);
+                    btn_fade_running.BackColor = (DaliLight.Status.Value & (int)MProtHandler.DaliStatusValue.FADE_RUNNING) != 0 ? Color.FromArgb(255, 230, 90, 90) : Color.FromArgb(255, 90, 230, 90);
+                    btn_reset.BackColor = (DaliLight.Status.Value & (int)MProtHandler.DaliStatusValue.RESET) != 0 ? Color.FromArgb(255, 230, 90, 90) : Color.FromArgb(255, 90, 230, 90);
+                    btn_no_address.BackColor = (DaliLight.Status.Value & (int)MProtHandler.DaliStatusValue.NO_ADDRESS) != 0 ? Color.FromArgb(255, 230, 90, 90) : Color.FromArgb(255, 90, 230, 90);
+                    btn_power_failure.BackColor = (DaliLight.Status.Value & (int)MProtHandler.DaliStatusValue.POWER_FAILURE) != 0 ? Color.FromArgb(255, 230, 90, 90) : Color.FromArgb(255, 90, 230, 90);
                     // Bit 4 works the other way round: when set, it shows dark green. The designer
                     // hides this button.
-                    btn_lamp_on.BackColor = ((DaliLight.Status.Value & 4) == 0) ? Color.DarkGray : Color.DarkGreen;
+                    btn_lamp_on.BackColor = ((DaliLight.Status.Value & (int)MProtHandler.DaliStatusValue.LAMP_ON) == 0) ? Color.DarkGray : Color.DarkGreen;
 
                     if (DaliLight.lightDetails != null && DaliLight.lightDetails.IsDisposed == false)
                     {
@@ -242,7 +242,7 @@ namespace RENSABEX.Lights
         {
             open_light.Tag = 1;
             Image previous = open_light.Image;
-            open_light.Image = (Image)new Bitmap(Properties.Resources.arrow_up_24x24);
+            open_light.Image = new Bitmap(Properties.Resources.arrow_up_24x24);
             previous?.Dispose();
             this.Height = LIGHT_PANEL_HEIGHT_MAX;
         }
@@ -250,28 +250,26 @@ namespace RENSABEX.Lights
         {
             open_light.Tag = 0;
             Image previous = open_light.Image;
-            open_light.Image = (Image)new Bitmap(Properties.Resources.arrow_down_24x24);
+            open_light.Image = new Bitmap(Properties.Resources.arrow_down_24x24);
             previous?.Dispose();
             this.Height = LIGHT_PANEL_HEIGHT_MIN;
         }
 
         /// <summary>
-        /// This handler is wired to the identify button, not the on button. The payload is the
-        /// address in two hex digits, then eight zero digits, then command code 06; address 10
-        /// gives "0A0000000006".
+        /// The payload is the address in two hex digits, then eight zero digits, then command code
+        /// 06; address 10 gives "0A0000000006".
         /// </summary>
-        private void btn_power_on_Click(object sender, EventArgs e)
+        private void btn_identify_Click(object sender, EventArgs e)
         {
-            GlobalClass.Instance.DaliTable.MProt_DBACT.SetValue($"{DaliLight.Address.ToString("X2")}{0.ToString("X8")}{6.ToString("X2")}").Write();
+            GlobalClass.Instance.DaliTable.MProt_DBACT.SetValue($"{DaliLight.Address.ToString("X2")}{0.ToString("X8")}{((int)MProtHandler.DaliActionValue.DALI_IDENTIFY_ACTION).ToString("X2")}").Write();
         }
 
         /// <summary>
-        /// This handler is wired to the on button and uses the same payload layout with command
-        /// code 08.
+        /// Same payload layout, with command code 08.
         /// </summary>
-        private void btn_power_on_Click_1(object sender, EventArgs e)
+        private void btn_power_on_Click(object sender, EventArgs e)
         {
-            GlobalClass.Instance.DaliTable.MProt_DBACT.SetValue($"{DaliLight.Address.ToString("X2")}{0.ToString("X8")}{8.ToString("X2")}").Write();
+            GlobalClass.Instance.DaliTable.MProt_DBACT.SetValue($"{DaliLight.Address.ToString("X2")}{0.ToString("X8")}{((int)MProtHandler.DaliActionValue.DALI_POWER_ON_ACTION).ToString("X2")}").Write();
         }
 
         /// <summary>
@@ -279,7 +277,7 @@ namespace RENSABEX.Lights
         /// </summary>
         private void btn_power_off_Click(object sender, EventArgs e)
         {
-            GlobalClass.Instance.DaliTable.MProt_DBACT.SetValue($"{DaliLight.Address.ToString("X2")}{0.ToString("X8")}{3.ToString("X2")}").Write();
+            GlobalClass.Instance.DaliTable.MProt_DBACT.SetValue($"{DaliLight.Address.ToString("X2")}{0.ToString("X8")}{((int)MProtHandler.DaliActionValue.DALI_POWER_OFF_ACTION).ToString("X2")}").Write();
         }
     }
 }
