@@ -12,8 +12,7 @@ using Timer = System.Timers.Timer;
 namespace RENSABEX
 {
     /// <summary>
-    /// Fields shared by requests and replies. Value is kept in _value so that GetMessage can tell an
-    /// empty value from a missing one.
+    /// Fields shared by requests and replies.
     /// </summary>
     public class Packet
     {
@@ -76,9 +75,7 @@ namespace RENSABEX
         /// </summary>
         protected PacketRequest() : base()
         {
-            // Ticks are 100 ns units, so dividing by 10000 gives milliseconds; one second is
-            // 10,000,000 ticks, which is 1000.
-            timeStampCreation = DateTime.Now.Ticks / 10000; ;
+            timeStampCreation = DateTime.Now.Ticks / TimeSpan.TicksPerMillisecond;
             // The check runs before the increment, so 65535 is still handed out and the next
             // request starts again at 0.
             if (TCPClient.NETClient.packet_id > 65535)
@@ -97,19 +94,17 @@ namespace RENSABEX
             Receiver = receiver;
             Value = "";
             Key = key;
-            Id = id;
         }
 
-        public PacketRequest(string m, string s, string t, string r, string k, string v, bool w, Action<PacketResponse> success_callback, Action<PacketRequest> error_callback) : this()
+        public PacketRequest(string method, string sender, string type, string receiver, string key, string value, bool haveToWaitForResponse, Action<PacketResponse> success_callback, Action<PacketRequest> error_callback) : this()
         {
-            Method = m;
-            Sender = s;
-            Type = t;
-            Receiver = r;
-            Key = k;
-            Value = v;
-            haveToWaitForResponse = w;
-            Id = id;
+            Method = method;
+            Sender = sender;
+            Type = type;
+            Receiver = receiver;
+            Key = key;
+            Value = value;
+            this.haveToWaitForResponse = haveToWaitForResponse;
             Success_callback = success_callback;
             Error_callback = error_callback;
             // Only key and value are counted here; the separator that GetMessage adds between them
@@ -121,16 +116,16 @@ namespace RENSABEX
         /// Does not chain to this(), so no id is drawn from the counter and no creation time is
         /// set; the caller supplies the id.
         /// </summary>
-        private PacketRequest(string m, string s, string t, string r, string k, string v, bool w, int i, Action<PacketResponse> success_callback, Action<PacketRequest> error_callback)
+        private PacketRequest(string method, string sender, string type, string receiver, string key, string value, bool haveToWaitForResponse, int packetId, Action<PacketResponse> success_callback, Action<PacketRequest> error_callback)
         {
-            Method = m;
-            Sender = s;
-            Type = t;
-            Receiver = r;
-            Key = k;
-            Value = v;
-            haveToWaitForResponse = w;
-            Id = i;
+            Method = method;
+            Sender = sender;
+            Type = type;
+            Receiver = receiver;
+            Key = key;
+            Value = value;
+            this.haveToWaitForResponse = haveToWaitForResponse;
+            Id = packetId;
             Success_callback = success_callback;
             Error_callback = error_callback;
             if ((Key + Value).Length > MProtHandler.MAX_RESPONSE_BODY_LENGHT)
@@ -140,16 +135,16 @@ namespace RENSABEX
         /// <summary>
         /// Same as the constructor above, but also sets timeout_send.
         /// </summary>
-        private PacketRequest(string m, string s, string t, string r, string k, string v, bool w, int i, int timeout_send, Action<PacketResponse> success_callback, Action<PacketRequest> error_callback)
+        private PacketRequest(string method, string sender, string type, string receiver, string key, string value, bool haveToWaitForResponse, int packetId, int timeout_send, Action<PacketResponse> success_callback, Action<PacketRequest> error_callback)
         {
-            Method = m;
-            Sender = s;
-            Type = t;
-            Receiver = r;
-            Key = k;
-            Value = v;
-            haveToWaitForResponse = w;
-            Id = i;
+            Method = method;
+            Sender = sender;
+            Type = type;
+            Receiver = receiver;
+            Key = key;
+            Value = value;
+            this.haveToWaitForResponse = haveToWaitForResponse;
+            Id = packetId;
             Success_callback = success_callback;
             Error_callback = error_callback;
             this.timeout_send = timeout_send;
@@ -171,14 +166,14 @@ namespace RENSABEX
 
             // Body.Length counts characters, including the separator. For example, id 26 is
             // written as "001A" and a 2-character body as "0002".
-            string m = Sender + Receiver + Method + Type + Id.ToString("X4") + Body.Length.ToString("X4") + Body;
+            string frame = Sender + Receiver + Method + Type + Id.ToString("X4") + Body.Length.ToString("X4") + Body;
             // The CRC is a single byte, so "X2" always gives exactly two digits and covers
             // everything written before it.
-            CRC = GlobalClass.Instance.Crc.getCRC(m, m.Length).ToString("X2");
-            m = m + CRC;
+            CRC = GlobalClass.Instance.Crc.getCRC(frame, frame.Length).ToString("X2");
+            frame = frame + CRC;
             // The delimiter is appended after the CRC and is not covered by it.
-            m = m + GlobalClass.Instance.ConnectionHandler.ConnectionSocket.StringEncoder.GetString(TCPClient.NETClient.delimiter);
-            return m;
+            frame = frame + GlobalClass.Instance.ConnectionHandler.ConnectionSocket.StringEncoder.GetString(TCPClient.NETClient.delimiter);
+            return frame;
         }
 
         public byte[] GetBytes()
@@ -191,7 +186,6 @@ namespace RENSABEX
             // A repetition of 0 or less still sends one frame. A repetition of 3 sends three
             // identical frames with the same id.
             int rep = repetition <= 1 ? 1 : repetition;
-            GlobalClass gbc = GlobalClass.Instance;
             string message = "";
             for (int i = 0; i < rep; i++)
                 message += GetMessage();
@@ -233,7 +227,6 @@ namespace RENSABEX
                         Value = mProtData.Value.ToString();
                 }
                 haveToWaitForResponse = mProtData.haveToWaitForResponse;
-                Id = id;
                 Success_callback = mProtData.Success_callback;
                 Error_callback = mProtData.Error_callback;
                 timeout_send = mProtData.Timeout_send;
@@ -302,21 +295,21 @@ namespace RENSABEX
                 if (!int.TryParse(stringResponse.Substring(5, 4), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out int Idtmp))
                     throw new Exception("impossibile ottenere un id valido.");
                 Id = Idtmp;
-                int bodytmp;
-                bool check = int.TryParse(stringResponse.Substring(9, 4), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out bodytmp);
-                Lenght = bodytmp;
+                int bodyLength;
+                bool check = int.TryParse(stringResponse.Substring(9, 4), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out bodyLength);
+                Lenght = bodyLength;
                 if (!check)
                     throw new Exception("impossibile ottenere una lunghezza valida.");
                 // If the declared length runs past the received text, Substring throws and the
                 // reply is flagged as an error.
-                Body = stringResponse.Substring(13, bodytmp);
+                Body = stringResponse.Substring(13, bodyLength);
                 if (Method == "G")
                 {
-                    // A body without a separator makes temp[1] throw, which flags the reply as an
+                    // A body without a separator makes keyAndValue[1] throw, which flags the reply as an
                     // error. Any parts after the second one are ignored.
-                    string[] temp = Body.Split(ogg_classe.ConnectionHandler.ConnectionSocket.StringEncoder.GetChars(TCPClient.NETClient.key_value_separator));
-                    Key = temp[0];
-                    Value = temp[1];
+                    string[] keyAndValue = Body.Split(ogg_classe.ConnectionHandler.ConnectionSocket.StringEncoder.GetChars(TCPClient.NETClient.key_value_separator));
+                    Key = keyAndValue[0];
+                    Value = keyAndValue[1];
                 }
                 else if (Method == "P")
                 {
