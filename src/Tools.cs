@@ -33,8 +33,8 @@ namespace RENSABEX
             addressBytes1 = GetIntFromHex(2, ref hex_str, true);
             addressBytes0 = GetIntFromHex(2, ref hex_str, true);
 
-            String indirizzoHEX = "" + addressBytes3 + "." + addressBytes2 + "." + addressBytes1 + "." + addressBytes0; ;
-            return indirizzoHEX;
+            String indirizzoIP = "" + addressBytes3 + "." + addressBytes2 + "." + addressBytes1 + "." + addressBytes0;
+            return indirizzoIP;
         }
         /// <summary>
         /// Swaps the four bytes of the low 32 bits and drops the upper 32 bits; 0x11223344 becomes
@@ -115,7 +115,7 @@ namespace RENSABEX
         }
         public static int GetHexVal(char hex)
         {
-            int val = (int)hex;
+            int val = hex;
             //For uppercase A-F letters:
             return val - (val < 58 ? 48 : 55);
         }
@@ -220,7 +220,6 @@ namespace RENSABEX
 
             for (i = 0; i < length; i++)
             {
-                char c = message[i];
                 // Only the low 8 bits of each character take part, and length must not exceed
                 // message.Length.
                 byte data = (byte)(crc ^ message[i]);
