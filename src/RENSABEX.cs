@@ -28,9 +28,9 @@ namespace RENSABEX
         private DaliValue power_on_bhv = new DaliValue();
         private DaliValue system_failure_bhv = new DaliValue();
 
-        private DaliPowerValue[] custom_scene = new DaliPowerValue[16];
+        private DaliPowerValue[] custom_scene = new DaliPowerValue[DaliTable.NUMBER_OF_SCENES];
 
-        private DaliSceneValue[] scenes = new DaliSceneValue[16];
+        private DaliSceneValue[] scenes = new DaliSceneValue[DaliTable.NUMBER_OF_SCENES];
 
         private int random_address;
 
@@ -195,13 +195,13 @@ namespace RENSABEX
             // new light keeps 0.
             set
             {
-                if (value.Value < 1)
+                if (value.Value < DaliTable.MIN_DALI_FADE_TIME_VALUE)
                 {
-                    value.Value = 1;
+                    value.Value = DaliTable.MIN_DALI_FADE_TIME_VALUE;
                 }
-                else if (value.Value > 15)
+                else if (value.Value > DaliTable.MAX_DALI_FADE_TIME_VALUE)
                 {
-                    value.Value = 15;
+                    value.Value = DaliTable.MAX_DALI_FADE_TIME_VALUE;
                 }
 
                 fade_on_time = value;
@@ -218,13 +218,13 @@ namespace RENSABEX
             // Same in-place 1..15 clamp as Fade_on_time.
             set
             {
-                if (value.Value < 1)
+                if (value.Value < DaliTable.MIN_DALI_FADE_TIME_VALUE)
                 {
-                    value.Value = 1;
+                    value.Value = DaliTable.MIN_DALI_FADE_TIME_VALUE;
                 }
-                else if (value.Value > 15)
+                else if (value.Value > DaliTable.MAX_DALI_FADE_TIME_VALUE)
                 {
-                    value.Value = 15;
+                    value.Value = DaliTable.MAX_DALI_FADE_TIME_VALUE;
                 }
 
                 fade_off_time = value;
@@ -241,13 +241,13 @@ namespace RENSABEX
             // Same in-place 1..15 clamp as Fade_on_time.
             set
             {
-                if (value.Value < 1)
+                if (value.Value < DaliTable.MIN_DALI_FADE_RATE_VALUE)
                 {
-                    value.Value = 1;
+                    value.Value = DaliTable.MIN_DALI_FADE_RATE_VALUE;
                 }
-                else if (value.Value > 15)
+                else if (value.Value > DaliTable.MAX_DALI_FADE_RATE_VALUE)
                 {
-                    value.Value = 15;
+                    value.Value = DaliTable.MAX_DALI_FADE_RATE_VALUE;
                 }
 
                 fade_rate = value;
@@ -352,7 +352,7 @@ namespace RENSABEX
         /// </summary>
         public DaliLight(int address)
         {
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < DaliTable.NUMBER_OF_SCENES; i++)
             {
                 custom_scene[i] = new DaliPowerValue();
                 scenes[i] = new DaliSceneValue { isUsed = false };
@@ -362,8 +362,8 @@ namespace RENSABEX
             Address.Value = address;
             Addressed.Value = 0;
 
-            Max.Value = 254;
-            Min.Value = 0;
+            Max.Value = DaliTable.MAX_DALI_VALUE;
+            Min.Value = DaliTable.MIN_DALI_VALUE;
 
             System_failure.Value = 0;
             Power_on.Value = 0;
@@ -374,10 +374,10 @@ namespace RENSABEX
             Fade_off_time.Value = 0;
             Fade_rate.Value = 0;
 
-            On_command_bhv.Value = 1;
-            Off_command_bhv.Value = 3;
-            Power_on_bhv.Value = 8;
-            System_failure_bhv.Value = 7;
+            On_command_bhv.Value = (int)MProtHandler.DaliActionValue.DALI_MAX_LEVEL_ACTION;
+            Off_command_bhv.Value = (int)MProtHandler.DaliActionValue.DALI_POWER_OFF_ACTION;
+            Power_on_bhv.Value = (int)MProtHandler.DaliActionValue.DALI_POWER_ON_ACTION;
+            System_failure_bhv.Value = (int)MProtHandler.DaliActionValue.DALI_SYSTEM_FAILURE_ACTION;
         }
 
         private void checkDaliValue_da_eliminare(DaliValue value)
@@ -398,7 +398,7 @@ namespace RENSABEX
         /// </summary>
         public void ReadDetailsColourInfo()
         {
-            GlobalClass.Instance.DaliTable.MProt_DBIC.SetValue("" + Address.ToString("X2")).Read();
+            GlobalClass.Instance.DaliTable.MProt_DBIC.SetValue(Address.ToString("X2")).Read();
         }
 
         public void ReadPartialInfo()
@@ -523,31 +523,31 @@ namespace RENSABEX
             // Bit i is set when group i contains this light's address. Only groups 0 to 15 are
             // checked, so the mask fits in four hex digits. For example, membership in groups 0
             // and 3 gives 0x0009, written as "0009".
-            int group = 0;
+            int groupMask = 0;
             // This reads the shared group table, so the result depends on group state held outside
             // this light.
-            DaliGroup[] daliGroup = GlobalClass.Instance.DaliTable.DaliGroups;
-            for (int i = 0; i < 16; i++)
+            DaliGroup[] daliGroups = GlobalClass.Instance.DaliTable.DaliGroups;
+            for (int i = 0; i < DaliTable.NUMBER_OF_GROUPS; i++)
             {
-                if (daliGroup[i].GetAddress(Address.Value))
-                    group |= (1 << i);
+                if (daliGroups[i].GetAddress(Address.Value))
+                    groupMask |= (1 << i);
             }
 
-            value += group.ToString("X4");
+            value += groupMask.ToString("X4");
 
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < DaliTable.NUMBER_OF_SCENES; i++)
             {
                 value += Custom_scene[i].Value.ToString("X2");
             }
 
             // Only the used flag is written here, as 00 for a used slot and FF for an empty one.
             // The Type byte kept in DaliSceneValue is not sent.
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < DaliTable.NUMBER_OF_SCENES; i++)
             {
                 if (scenes[i].isUsed)
                     value += 0.ToString("X2");
                 else
-                    value += 255.ToString("X2");
+                    value += DaliTable.DALI_MASK.ToString("X2");
             }
 
             value += On_command_bhv.ToString("X2");
@@ -557,7 +557,7 @@ namespace RENSABEX
 
             // PadRight pads names shorter than 32 characters but never shortens longer ones. A
             // longer name makes the record longer than the fixed layout.
-            value += Name.PadRight(32, '\x00');
+            value += Name.PadRight(DaliTable.DALI_DEVICE_NAME_LENGTH, '\x00');
 
             return value;
         }
@@ -583,8 +583,7 @@ namespace RENSABEX
         /// </summary>
         public void UpdateColourControl(String value)
         {
-            Int32 v = Tools.GetIntFromHex(4, ref value, true);
-            Colour.ColourValue.SetMyrek(v);
+            Colour.ColourValue.SetMyrek(Tools.GetIntFromHex(4, ref value, true));
 
             if (colourDetails != null)
             {
@@ -828,7 +827,7 @@ namespace RENSABEX
             value += Off_command_bhv.ToString("X2");
             value += Power_on_bhv.ToString("X2");
             value += System_failure_bhv.ToString("X2");
-            value += Name.PadRight(32, '\x00');
+            value += Name.PadRight(DaliTable.DALI_DEVICE_NAME_LENGTH, '\x00');
             return value;
         }
 
@@ -971,17 +970,18 @@ namespace RENSABEX
             return clonedBroadcast;
         }
 
-        public void CopyTo(DaliBroadcast daliGroup)
+        public void CopyTo(DaliBroadcast daliBroadcast)
         {
-            daliGroup.On_command_bhv = On_command_bhv.Clone();
-            daliGroup.Off_command_bhv = Off_command_bhv.Clone();
-            daliGroup.Power_on_bhv = Power_on_bhv.Clone();
-            daliGroup.System_failure_bhv = System_failure_bhv.Clone();
+            daliBroadcast.On_command_bhv = On_command_bhv.Clone();
+            daliBroadcast.Off_command_bhv = Off_command_bhv.Clone();
+            daliBroadcast.Power_on_bhv = Power_on_bhv.Clone();
+            daliBroadcast.System_failure_bhv = System_failure_bhv.Clone();
         }
     }
 
     /// <summary>
-    /// Colour temperature settings. Every DaliValue16Bit value here is stored in mirek.
+    /// Colour temperature settings. Every DaliValue16Bit value here but DeviceType, a device-type
+    /// bit mask, is stored in mirek.
     /// </summary>
     public class DaliColour : ICloneable<DaliColour>
     {
@@ -1275,9 +1275,9 @@ namespace RENSABEX
         /// <summary>
         /// The same division converts both ways. A zero argument throws DivideByZeroException.
         /// </summary>
-        public static int MyrekKelvin(int MyrekKelvin)
+        public static int MyrekKelvin(int value)
         {
-            return (1000000 / MyrekKelvin);
+            return (1000000 / value);
         }
 
 
@@ -1413,7 +1413,7 @@ namespace RENSABEX
         /// </summary>
         public void Set(Int32 value)
         {
-            isUsed = value == 255 ? false : true;
+            isUsed = value == DaliTable.DALI_MASK ? false : true;
             Type = value;
         }
 
