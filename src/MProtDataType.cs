@@ -155,12 +155,12 @@ namespace RENSABEX
                 case "System.Boolean":
                     {
                         // true false 
-                        bool i;
-                        if (!bool.TryParse(string.Format("{0}", Value), out i))
+                        bool boolValue;
+                        if (!bool.TryParse(string.Format("{0}", Value), out boolValue))
                         {
                             throw new Exception("Error conversione booleana");
                         }
-                        if (!i)
+                        if (!boolValue)
                         {
                             return "0";
                         }
@@ -189,8 +189,8 @@ namespace RENSABEX
                 case "RENSABEX.Connection.TCPConf":
                     {
 
-                        TCPConf _value = (TCPConf)(object)Value;
-                        return _value.GetDhcp2Hex() + _value.GetIP2Hex() + _value.GetNetmask2Hex() + _value.GetGateway2Hex();
+                        TCPConf tcpConf = (TCPConf)(object)Value;
+                        return tcpConf.GetDhcp2Hex() + tcpConf.GetIP2Hex() + tcpConf.GetNetmask2Hex() + tcpConf.GetGateway2Hex();
 
                     }
                 default:
