@@ -197,14 +197,14 @@ namespace RENSABEX
         private delegate void startLoadingDelegate();
         private delegate void stopLoadingDelegate();
 
-        private delegate void AlertDelegate(string v);
+        private delegate void AlertDelegate(string message);
         private delegate void ClearListBoxDelegate();
 
-        public void Alert(string v)
+        public void Alert(string message)
         {
             if (InvokeRequired)
             {
-                Invoke(new AlertDelegate(Alert), v);
+                Invoke(new AlertDelegate(Alert), message);
                 return;
             }
 
@@ -217,7 +217,7 @@ namespace RENSABEX
             }
            
             // The newest entry goes to index 0, so the log reads top-down from latest to oldest.
-            list_event.Items.Insert(0, count_alert++.ToString().PadRight(5) + " - " + v);
+            list_event.Items.Insert(0, count_alert++.ToString().PadRight(5) + " - " + message);
         }
 
         public void ClearlistBox()
@@ -249,11 +249,11 @@ namespace RENSABEX
         }
 
         /// <summary>
-        /// True only when downloading_firmware_state is 0. Any other value blocks navigation.
+        /// True only when downloading_firmware_state is Idle. Any other state blocks navigation.
         /// </summary>
         private bool checkDownloadFW()
         {
-            if (GlobalClass.Instance.FirmwareDragAndDrop.downloading_firmware_state == 0)
+            if (GlobalClass.Instance.FirmwareDragAndDrop.downloading_firmware_state == RENSABEX.Controls.DragAndDrop.FirmwareState.Idle)
             {
                 return true;
             }
@@ -450,7 +450,7 @@ namespace RENSABEX
 
             GlobalClass ctx = GlobalClass.Instance;
 
-            // A newly built page relies on its constructor. A returning visit calls ReadConfStatus
+            // A newly built page reads its state in OnLoad. A returning visit calls ReadConfStatus
             // to reload its state.
             if (ctx.InstallationContainer == null)
             {

@@ -8,7 +8,6 @@ namespace RENSABEX.Controls
     /// </summary>
     public class DragAndDrop : UserControl
     {
-        // Idle must stay 0: Home compares the state with 0.
         public enum FirmwareState { Idle, Erasing, Downloading, Resetting }
 
         public FirmwareState downloading_firmware_state = FirmwareState.Idle;
