@@ -25,7 +25,7 @@ namespace RENSABEX.Installation
         /// One entry per address 0-63; searchDALIBallast and DALIFound refill all 64 when a new
         /// search starts.
         /// </summary>
-        private DaliLight[] foundedDaliLights = new DaliLight[64];
+        private DaliLight[] foundedDaliLights = new DaliLight[DaliTable.NUMBER_OF_LIGHTS];
         private int address_found;
         ConfigurationPanel start_configuration_panel;
 
@@ -130,7 +130,7 @@ namespace RENSABEX.Installation
             startLoading();
 
             panel_lights_container.Controls.Clear();
-            for (int i = 0; i < 64; i++)
+            for (int i = 0; i < DaliTable.NUMBER_OF_LIGHTS; i++)
             {
                 FoundedDaliLights[i] = new DaliLight(i);
             }
@@ -183,48 +183,48 @@ namespace RENSABEX.Installation
         /// </summary>
         public void CheckAddress(int old_address, int new_address)
         {
-            int addr2 = 0;
-            bool found = false;
+            int free_address = 0;
+            bool free_address_found = false;
 
-            foreach (FoundLightPanel x in panel_lights_container.Controls)
+            foreach (FoundLightPanel panel in panel_lights_container.Controls)
             {
-                if (x.GetAddress() == new_address)
+                if (panel.GetAddress() == new_address)
                 {
-                    for (int i = 0; i < 64; i++)
+                    for (int i = 0; i < DaliTable.NUMBER_OF_LIGHTS; i++)
                     {
-                        bool found2 = false;
+                        bool address_taken = false;
 
-                        foreach (Control x2 in panel_lights_container.Controls)
+                        foreach (Control other_panel in panel_lights_container.Controls)
                         {
-                            if (((FoundLightPanel)x2).GetAddress() == i)
+                            if (((FoundLightPanel)other_panel).GetAddress() == i)
                             {
-                                found2 = true;
+                                address_taken = true;
                             }
                         }
 
-                        if (!found2 || (i == old_address))
+                        if (!address_taken || (i == old_address))
                         {
-                            found = true;
-                            addr2 = i;
+                            free_address_found = true;
+                            free_address = i;
                             break;
                         }
                     }
 
-                    if (found)
+                    if (free_address_found)
                     {
-                        x.SetNewAddress(addr2);
-                        x.SetName("");
+                        panel.SetNewAddress(free_address);
+                        panel.SetName("");
                     }
                     else
                     {
                         // Reached only when every address 0-63 is taken and old_address lies
                         // outside that range; the other panel then takes old_address.
-                        foreach (FoundLightPanel x2 in panel_lights_container.Controls)
+                        foreach (FoundLightPanel other_panel in panel_lights_container.Controls)
                         {
-                            if (x2.GetAddress() == new_address)
+                            if (other_panel.GetAddress() == new_address)
                             {
-                                x2.SetNewAddress(old_address);
-                                x2.SetName("");
+                                other_panel.SetNewAddress(old_address);
+                                other_panel.SetName("");
                             }
                         }
                     }
@@ -402,7 +402,7 @@ namespace RENSABEX.Installation
                     if (DFOUND_end_received)
                     {
                         panel_lights_container.Controls.Clear();
-                        for (int i = 0; i < 64; i++)
+                        for (int i = 0; i < DaliTable.NUMBER_OF_LIGHTS; i++)
                         {
                             FoundedDaliLights[i] = new DaliLight(i);
                         }
@@ -484,8 +484,8 @@ namespace RENSABEX.Installation
 
         public void LoadGatewayBackup()
         {
-            // The heartbeat is held off while the file is chosen and read; the finally block turns
-            // it back on along every path, the early returns included.
+            // A pending heartbeat is dropped while the file is chosen and read; the finally block
+            // asks for one along every path, the early returns included.
             GlobalClass.Instance.ConnectionHandler.HeartBeat = false;
             try
             {
@@ -501,7 +501,7 @@ namespace RENSABEX.Installation
 
 
                         StreamReader sr = new StreamReader(ofd.FileName);
-                        string error_file = sr.ReadToEnd();
+                        string file_content = sr.ReadToEnd();
                         sr.Close();
 
                         int i = 0;
@@ -509,14 +509,14 @@ namespace RENSABEX.Installation
 
                         string info_version;
 
-                        if (error_file.Length <= MProtHandler.BACKUP_INFO_LENGHT)
+                        if (file_content.Length <= MProtHandler.BACKUP_INFO_LENGHT)
                         {
                             GlobalClass.Instance.Home.Alert("Wrong backup file .");
                             return;
                         }
                         else
                         {
-                            info_version = error_file.Substring(0, MProtHandler.BACKUP_INFO_LENGHT);
+                            info_version = file_content.Substring(0, MProtHandler.BACKUP_INFO_LENGHT);
                             // The info header stays at the front of the restored data, so it is
                             // sent to the gateway ahead of the body.
                             recovered_backup += info_version;
@@ -525,11 +525,11 @@ namespace RENSABEX.Installation
 
                         // A trailing record shorter than 6 chars makes Substring throw; the outer
                         // catch then alerts and nothing is sent.
-                        while (i < error_file.Length)
+                        while (i < file_content.Length)
                         {
-                            string val = error_file.Substring(i, 2);
+                            string val = file_content.Substring(i, 2);
 
-                            ok = Int32.TryParse(error_file.Substring(i + 2, 4), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out Int32 check);
+                            ok = Int32.TryParse(file_content.Substring(i + 2, 4), System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out Int32 check);
 
                             if (!ok)
                             {
@@ -542,7 +542,7 @@ namespace RENSABEX.Installation
                             // With n records the body is 6n chars, so body/3 is the full data
                             // length 2n, and minus len it must equal the count. For data "A1B2"
                             // the body is "A10004B20002": 12/3 - 0 = 4, then 4 - 2 = 2.
-                            if ((error_file.Length - MProtHandler.BACKUP_INFO_LENGHT) / 3 - len == check)
+                            if ((file_content.Length - MProtHandler.BACKUP_INFO_LENGHT) / 3 - len == check)
                             {
                                 recovered_backup += val;
                             }
@@ -594,7 +594,7 @@ namespace RENSABEX.Installation
         {
             this.mem_size = GlobalClass.Instance.Backup_serialized.Length;
             this.count = 0;
-            this.block_dim = 250;
+            this.block_dim = MProtHandler.BKP_BLOCK_DIMENSION;
             GlobalClass.Instance.DaliTable.MProt_DBKP.SetValue("STARTBACKUP").Write();
         }
 
@@ -614,8 +614,8 @@ namespace RENSABEX.Installation
                 }
                 else
                 {
-                    this.block_dim = 250;
-                    this.count += 250;
+                    this.block_dim = MProtHandler.BKP_BLOCK_DIMENSION;
+                    this.count += MProtHandler.BKP_BLOCK_DIMENSION;
                 }
                 string value = GlobalClass.Instance.Backup_serialized.Substring(this.count - this.block_dim, this.block_dim);
                 GlobalClass.Instance.DaliTable.MProt_DBKP.SetValue(value).Write();
@@ -670,11 +670,11 @@ namespace RENSABEX.Installation
                     // to no transfer; such packets are ignored.
                     if (GlobalClass.Instance.InstallationContainer.StartBufferID != 0 && GlobalClass.Instance.InstallationContainer.StartBufferID <= packet.Id)
                     {
-                        int newID = packet.Id - GlobalClass.Instance.InstallationContainer.StartBufferID;
+                        int slot = packet.Id - GlobalClass.Instance.InstallationContainer.StartBufferID;
 
-                        if (newID < (backup_serialized_ordered.Length))
+                        if (slot < (backup_serialized_ordered.Length))
                         {
-                            backup_serialized_ordered[newID] = packet.Value;
+                            backup_serialized_ordered[slot] = packet.Value;
                         }
                         else
                         {
