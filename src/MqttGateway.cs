@@ -18,14 +18,14 @@ namespace RENSABEX
         public static byte[] delimiter = new byte[2] { 0x3B, 0x3B };
         public static byte[] key_value_separator = new byte[1] { 0x3F };
 
-        Thread rxThread;
+        Thread queueThread;
         public bool checkIfMessageSended = false;
         private PacketList _txQueue = new PacketList();
         public PacketList TxQueue { get => _txQueue; set => _txQueue = value; }
 
         public bool EnableHeartBeat { get; set; }
 
-        public uPLibrary.Networking.M2Mqtt.MqttClient myClient;
+        public uPLibrary.Networking.M2Mqtt.MqttClient mqttClient;
 
         public List<byte> total_message = new List<byte>();
 
@@ -51,22 +51,22 @@ namespace RENSABEX
 
             
 
-            myClient = new uPLibrary.Networking.M2Mqtt.MqttClient(MQTTBrokerAddress);
+            mqttClient = new uPLibrary.Networking.M2Mqtt.MqttClient(MQTTBrokerAddress);
 
-            myClient.MqttMsgPublishReceived += client_recievedMessage;
-            myClient.MqttMsgPublished += MyClient_MqttMsgPublished;
-            myClient.ConnectionClosed += client_disconnect;
+            mqttClient.MqttMsgPublishReceived += client_recievedMessage;
+            mqttClient.MqttMsgPublished += MqttClient_MqttMsgPublished;
+            mqttClient.ConnectionClosed += client_disconnect;
 
             string clientId = System.Guid.NewGuid().ToString();
 
-            if (myClient.Connect(clientId) != 0)
+            if (mqttClient.Connect(clientId) != 0)
             {
                 GlobalClass.Instance.ConnectionHandler.TriggerConnectionEvent(DashboardContainer.ConnectionState.DISCONNECTED);
                 return;
             }
 
             // Subscribed before the first request, so that no reply comes back before it.
-            myClient.Subscribe(new string[] { "gateway_dali_to_UI_" + GlobalClass.Instance.ConnectionHandler.mqtt.MACAddress }, new byte[] { MqttMsgBase.QOS_LEVEL_EXACTLY_ONCE });
+            mqttClient.Subscribe(new string[] { "gateway_dali_to_UI_" + GlobalClass.Instance.ConnectionHandler.mqtt.MACAddress }, new byte[] { MqttMsgBase.QOS_LEVEL_EXACTLY_ONCE });
 
             var timestamp = (int)DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1)).TotalSeconds;
 
@@ -74,17 +74,17 @@ namespace RENSABEX
 
             GlobalClass.Instance.ConnectionHandler.TriggerConnectionEvent(DashboardContainer.ConnectionState.CONNECTED);
 
-            startCheckRxThread();
+            startCheckQueueThread();
         }
 
-        private void startCheckRxThread()
+        private void startCheckQueueThread()
         {
-            if (rxThread != null)
+            if (queueThread != null)
                 return;
 
-            rxThread = new Thread(CheckQueueLoop);
-            rxThread.IsBackground = true;
-            rxThread.Start();
+            queueThread = new Thread(CheckQueueLoop);
+            queueThread.IsBackground = true;
+            queueThread.Start();
         }
 
         private void CheckQueueLoop(object state)
@@ -102,7 +102,7 @@ namespace RENSABEX
                 }
                 Thread.Sleep(20);
             }
-            rxThread = null;
+            queueThread = null;
         }
 
         private void CheckQueue()
@@ -120,7 +120,7 @@ namespace RENSABEX
                     (GlobalClass.Instance.ConnectionHandler.HeartBeat &&
                      GlobalClass.Instance.FirmwareDragAndDrop.downloading_firmware_state != Controls.DragAndDrop.FirmwareState.Erasing &&
                     GlobalClass.Instance.FirmwareDragAndDrop.downloading_firmware_state != Controls.DragAndDrop.FirmwareState.Downloading
-                     && myClient != null && myClient.IsConnected))
+                     && mqttClient != null && mqttClient.IsConnected))
                     {
                         var timestamp = (int)DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1)).TotalSeconds;
 
@@ -199,7 +199,7 @@ namespace RENSABEX
             Console.WriteLine("Message received: " + str);
         }
 
-        private void MyClient_MqttMsgPublished(object sender, uPLibrary.Networking.M2Mqtt.Messages.MqttMsgPublishedEventArgs e)
+        private void MqttClient_MqttMsgPublished(object sender, uPLibrary.Networking.M2Mqtt.Messages.MqttMsgPublishedEventArgs e)
         {
             Console.WriteLine("MessageId = " + e.MessageId + " Published = " + e.IsPublished);
 
@@ -215,16 +215,16 @@ namespace RENSABEX
                 {
                     // Dati da byte[] a string
                     // Conversione da stringa a PacketResponse
-                    PacketResponse v_PacketResponse = new PacketResponse(msg);
-                    v_PacketResponse.stringEncoder = GlobalClass.Instance.ConnectionHandler.ConnectionSocket.StringEncoder;
+                    PacketResponse response = new PacketResponse(msg);
+                    response.stringEncoder = GlobalClass.Instance.ConnectionHandler.ConnectionSocket.StringEncoder;
 
 
-                    Console.WriteLine(System.DateTime.Now.ToString("mm:ss.fff") + " RICEVUTO:  \t {0} \t ID: {1} \t VALUE: {2}", v_PacketResponse.GetMessage(), v_PacketResponse.Id, v_PacketResponse.Value);
+                    Console.WriteLine(System.DateTime.Now.ToString("mm:ss.fff") + " RICEVUTO:  \t {0} \t ID: {1} \t VALUE: {2}", response.GetMessage(), response.Id, response.Value);
 
 
 
                     // Controllo convertibilità:
-                    if (!v_PacketResponse.ErrorStringResponse)
+                    if (!response.ErrorStringResponse)
                     {
                         // Stringa con tutti campi
 
@@ -232,23 +232,22 @@ namespace RENSABEX
                         {
                             PacketRequest request = TxQueue.GetQueueElementAt(i);
 
-                            if (request != null && request.waitingForResponse && (request.Id == v_PacketResponse.Id))
+                            if (request != null && request.waitingForResponse && (request.Id == response.Id))
                             {
 
-                                v_PacketResponse.PacketRequest = (PacketRequest)request.Clone();
+                                response.PacketRequest = (PacketRequest)request.Clone();
 
                                 TxQueue.RemoveFromQueue(request);
 
                                 if (GlobalClass.Instance.MProtHandler.Fullduplex)
                                 {
-                                    MProtHandler.ResponseQueue.Add(v_PacketResponse);
+                                    MProtHandler.ResponseQueue.Add(response);
                                 }
                                 else
                                 {
-                                    MProtHandler.UpdateKeyValue(v_PacketResponse);
+                                    MProtHandler.UpdateKeyValue(response);
                                 }
 
-                                i--;
                                 // Esci dal ciclo quando trovi la prima match
                                 return;
                             }
@@ -258,19 +257,19 @@ namespace RENSABEX
 
 
                         // Cerca nel registeredKey       
-                        if (GlobalClass.Instance.MProtHandler.RegisteredKey.ContainsKey(v_PacketResponse.Key))
+                        if (GlobalClass.Instance.MProtHandler.RegisteredKey.ContainsKey(response.Key))
                         {
 
 
-                            v_PacketResponse.PacketRequest = (PacketRequest)GlobalClass.Instance.MProtHandler.RegisteredKey[v_PacketResponse.Key].Clone();
+                            response.PacketRequest = (PacketRequest)GlobalClass.Instance.MProtHandler.RegisteredKey[response.Key].Clone();
 
                             if (GlobalClass.Instance.MProtHandler.Fullduplex)
                             {
-                                MProtHandler.ResponseQueue.Add(v_PacketResponse);
+                                MProtHandler.ResponseQueue.Add(response);
                             }
                             else
                             {
-                                MProtHandler.UpdateKeyValue(v_PacketResponse);
+                                MProtHandler.UpdateKeyValue(response);
                             }
 
                         }
@@ -301,9 +300,9 @@ namespace RENSABEX
                 {
                     packet.sending = true;
                     packet.timeStampSend = System.DateTime.Now.Ticks / TimeSpan.TicksPerMillisecond;
-                    if (myClient != null) { 
+                    if (mqttClient != null) { 
 
-                        myClient.Publish("UI_to_gateway_dali_" + GlobalClass.Instance.ConnectionHandler.mqtt.MACAddress, packet.GetBytes(), MqttMsgBase.QOS_LEVEL_EXACTLY_ONCE, false);
+                        mqttClient.Publish("UI_to_gateway_dali_" + GlobalClass.Instance.ConnectionHandler.mqtt.MACAddress, packet.GetBytes(), MqttMsgBase.QOS_LEVEL_EXACTLY_ONCE, false);
                     }
 
                     GlobalClass.Instance.ConnectionHandler.TriggerSendEvent(true, packet);
@@ -318,7 +317,6 @@ namespace RENSABEX
                     else
                     {
                         TxQueue.RemoveFromQueue(packet);
-                        packet = null;
                     }
 
                 }
@@ -332,9 +330,9 @@ namespace RENSABEX
 
         public void Disconnect()
         {
-            if (myClient!=null && myClient.IsConnected)
+            if (mqttClient!=null && mqttClient.IsConnected)
             {
-                myClient.Disconnect();
+                mqttClient.Disconnect();
             }
         }
 
@@ -395,7 +393,7 @@ namespace RENSABEX
                 try
                 {
 
-                    return Find(x => x.Equals((Packet)packet));
+                    return Find(x => x.Equals(packet));
 
 
                 }

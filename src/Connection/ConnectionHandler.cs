@@ -308,7 +308,7 @@ namespace RENSABEX.Connection
         {
             // A client that was never created counts as disconnected and triggers the same user
             // alert as the TCP check.
-            if (Mqtt_client.myClient == null || !Mqtt_client.myClient.IsConnected)
+            if (Mqtt_client.mqttClient == null || !Mqtt_client.mqttClient.IsConnected)
             {
                 GlobalClass.Instance.Home.Alert("Gateway Dali not connected.");
                 return false;
