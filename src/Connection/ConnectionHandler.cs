@@ -127,9 +127,9 @@ namespace RENSABEX.Connection
             ConnectionEvent?.Invoke(connectionState);
         }
         // Eventscaller sull'invio della richiesta
-        public void TriggerSendEvent(bool state, PacketRequest packet)
+        public void TriggerSendEvent(bool success, PacketRequest packet)
         {
-            SendEvent?.Invoke(state, packet);
+            SendEvent?.Invoke(success, packet);
         }
         // Eventscaller sulla ricezione della risposta
         public void TriggerReceiveEvent(PacketResponse packet, NETClient client)
@@ -247,17 +247,17 @@ namespace RENSABEX.Connection
     }
     public class MqttSocket : MProtSocket
     {
-        private MqttGateway mMqttSocket;
+        private MqttGateway mMqtt_client;
         private MqttGateway Mqtt_client
         {
             get
             {
-                return mMqttSocket;
+                return mMqtt_client;
             }
 
             set
             {
-                mMqttSocket = value;
+                mMqtt_client = value;
             }
         }
 
