@@ -111,7 +111,8 @@ namespace RENSABEX
         }
 
         /// <summary>
-        /// Like Home's page checks: a missing or closed link alerts and stops the command.
+        /// Like Home's checkDaliConnected: a missing link stops the command, and a closed one also
+        /// alerts.
         /// </summary>
         private bool checkConnected()
         {

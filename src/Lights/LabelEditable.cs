@@ -38,9 +38,10 @@ namespace RENSABEX.Lights
                 Font = Font,
                 Location = Location,
                 Width = Width,
-                // Light and group names are 32 characters in the gateway's records, as in the
-                // found-light name box; a longer one would make a request too long to send.
-                MaxLength = 32
+                // Light and group names are DALI_DEVICE_NAME_LENGTH characters in the gateway's
+                // records, as in the found-light name box; a longer one would make a request too
+                // long to send.
+                MaxLength = DaliTable.DALI_DEVICE_NAME_LENGTH
             };
             editBox.KeyDown += EditBox_KeyDown;
             editBox.LostFocus += (s, e) => StopEditing(false);
